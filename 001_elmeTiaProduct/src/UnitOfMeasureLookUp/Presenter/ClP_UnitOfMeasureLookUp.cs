@@ -1,0 +1,65 @@
+using System.Collections.Generic;
+using System.Reflection;
+using elmeTia.Product.Entity;
+using elmeTia.Product.Business;
+using elmeTia.Product.UnitOfMeasureLookUp.Interface;
+using elmeTia.Controls.BaseForms.Interface;
+using elmeTia.Controls.BaseLookUp.Presenter;
+
+namespace elmeTia.Product.UnitOfMeasureLookUp.Presenter
+{
+	/// <summary>
+	/// Klasa prezenter dla kontrolki Cl_UnitOfMeasureLookUpEdit
+	/// </summary>
+	public class ClP_UnitOfMeasureLookUp : ClP_BaseLookUp<ClE_UnitOfMeasure>
+	{
+		#region Constructors
+
+		public ClP_UnitOfMeasureLookUp(I_BaseList<ClE_UnitOfMeasure> vrpView)
+			: base(vrpView)
+		{
+			// Only the unit-of-measure column is shown in the dropdown.
+			AddColumn(x => x.UOM, "J.m.");
+		}
+
+		#endregion
+
+		#region Interface implementation
+
+		/// <summary>
+		/// Metoda ładująca DataSource w twarzy [uzupełnia listę jednostek miary na podstawie Id produktu z twarzy].
+		/// </summary>
+		public override void LoadDataSource()
+		{
+			var productId = (vrcView as I_UnitOfMeasureLookUp).ProductId;
+			// With no product selected nothing is loaded, and the view keeps its previous data
+			// source.
+			if (productId != 0)
+			{
+				// The cast requires the manager's result to implement ICollection.
+				vrcView.DataSource = (ICollection<ClE_UnitOfMeasure>)Cl_UnitOfMeasureManager.LoadUnitOfMeasure(productId);
+			}
+		}
+
+		#endregion
+
+		#region Interface implementation
+
+		protected override PropertyInfo DisplayMember
+		{
+			get { return GetProperty(e => e.UOM); }
+		}
+
+		protected override PropertyInfo ValueMember
+		{
+			get { return GetProperty(e => e.Id); }
+		}
+
+		protected override string NullText
+		{
+			get { return "Wybierz jednostkę miary"; }
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,148 @@
+using ProgramLojalnosciowy.Programy.Interface;
+using elmeTia.Controls.ModulesFormManager.BasePanel.Presenter;
+using elmeTia.Controls.ModulesFormManager.BasePanel.Utilities;
+using elmeTia.Controls.ModulesFormManager.BasePanel.Utilities.Menu;
+using elmeTia.Controls.ModulesFormManager.BasePanel.Utilities.Menu.Fluent;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using InsERT;
+using elmeTia.Controls.Loader.Utilities;
+using ProgramLojalnosciowyModel;
+using elmeTia.Utilities;
+using ProgramLojalnosciowyModel.UnitOfWork;
+using ProgramLojalnosciowy.Programy.View;
+using ProgramLojalnosciowy.Helper;
+using ProgramLojalnosciowy.CalculationPoints;
+using ProgramLojalnosciowy.CalculationPoints.Utilities;
+
+namespace ProgramLojalnosciowy.Programy.Presenter
+{
+    public class ClP_ProgramUc : ClP_BasePanel
+    {
+        private UC_Program View => vrcView as UC_Program;
+
+        public ClP_ProgramUc(I_OperationMenuGetter vrpView) : base(vrpView) { }
+
+        public void CalculateProgramPoints(int vrpProgramId, bool vrpCalculateProgramPoint)
+        {
+            // The recalculation runs inside a loader that shows progress text and a bar while it
+            // works.
+            Cl_Loader vrlLoader = new Cl_Loader((l) => CalculateProgramPoints(l, vrpProgramId, vrpCalculateProgramPoint));
+            vrlLoader.Sfera = true;
+            vrlLoader.Execute("Trwa przeliczanie punktów...");
+        }
+        public override IEnumerable<I_PanelMenuGroup> CreateMenu()
+        {
+            Cl_OperationMenuCreator vrlCreator = new Cl_OperationMenuCreator();
+
+            vrlCreator.AddGroup("Programy")
+                .AddItem("Dodaj program")
+                .SetClickAction(View.AddProgram)
+                .SetIcon(Properties.Resources.add_16)
+                .EndCreateItem()
+                .AddItem("Edytuj program")
+                .SetClickAction(View.EditProgram)
+                .SetIcon(Properties.Resources.pencil_16)
+                .EndCreateItem()
+                .AddItem("Powiel program")
+                .SetClickAction(View.MakeDoubleProgram)
+                .SetIcon(Properties.Resources.copy_16)
+                .EndCreateItem()
+                .EndCreateGroup()
+            .AddGroup("Polityki")
+                .AddItem("Dodaj politykę")
+                .SetClickAction(View.AddPolitics)
+                .SetIcon(Properties.Resources.add_16)
+                .EndCreateItem()
+                .AddItem("Edytuj politykę")
+                .SetClickAction(View.EditPolitics)
+                .SetIcon(Properties.Resources.pencil_16)
+                .EndCreateItem()
+                .AddItem("Usuń politykę")
+                .SetClickAction(View.DeletePolitics)
+                .SetIcon(Properties.Resources.delete_16)
+                .EndCreateItem()
+                .EndCreateGroup();
+
+            return vrlCreator.GetOperationMenu();
+        }
+
+        private void CalculateProgramPoints(Cl_Loader vrpLoader, int vrpProgramId, bool vrpCalculateProgramPoint)
+        {
+            int vrlCount = 0;
+
+            using (Cl_Model vrlModel = new Cl_Model())
+            {
+                List<ClE_ProgramPoint> vrlProgramPoints = vrlModel.ProgramPoint.Where(x => x.ProgramId == vrpProgramId).ToList(); // Wybieram wszystkie dokumenty dla przekazanego ID programu
+				// Documents are processed in DocumentId order, so progress follows a stable order
+				// between runs.
+				vrlProgramPoints = vrlProgramPoints.OrderBy(vrlItem => vrlItem.DocumentId).ToList();
+                SuDokumentyManager vrlDocumentManager = null;
+                SuDokument vrlCalculatedDocument = null;
+
+                try
+                {
+                    // The {0} placeholder is filled with the running count, giving text such as
+                    // 3/10.
+                    string vrlText = "Trwa przeliczanie punktów dla dokumentów {0}/" + vrlProgramPoints.Count.ToString();
+                    
+                    vrpLoader.SetText(string.Format(vrlText, 0));
+                    vrpLoader.CreateProgress(0, vrlProgramPoints.Count);
+                    
+                    vrlDocumentManager = Cl_ProgramProperties.vrsNavireo.SuDokumentyManager;
+                    foreach (ClE_ProgramPoint vrlProgramPoint in vrlProgramPoints)
+                    {
+                        vrlCount++;
+
+                        vrpLoader.SetText(string.Format(vrlText, vrlCount));
+                        vrpLoader.ReportProgress(vrlCount);
+
+                        // A document that fails to load is skipped; the counter still advances, so
+                        // the bar reaches the total.
+                        vrlCalculatedDocument = vrlDocumentManager.WczytajDokument(vrlProgramPoint.DocumentId);
+
+                        if (vrlCalculatedDocument != null)
+                        {
+                            // Only supported document types are recalculated; a document with no
+                            // matching card in the custom field is left untouched.
+                            if (Cl_DocumentHelper.CheckDocumentTypeSupported(Cl_DocumentHelper.GetDocumentGTObjectType(vrlCalculatedDocument.Typ, vrlCalculatedDocument.Podtyp)))
+                            {
+                                var test5 = Cl_OwnFieldHelper.GetOwnFieldName(vrlCalculatedDocument.Typ, vrlCalculatedDocument.Podtyp);
+                                var test6 = vrlCalculatedDocument.PoleWlasne[test5];
+                                var vrlCard = vrlModel.GetCardByNumber(test6.ToString()).FirstOrDefault();
+                                if (vrlCard != null)
+                                {
+                                    Cl_Document vrlClDocument = new Cl_Document(vrlCalculatedDocument);
+                                    vrlClDocument.LoadPositions();
+                                    // The same card object is passed twice, once per card
+                                    // parameter.
+                                    Cl_CalculationPoints vrsCalculationPoints = new Cl_CalculationPoints(vrlClDocument, false, vrlCard, vrlCard, true);
+                                    vrsCalculationPoints.Calculate(true, Convert.ToInt32(vrlProgramPoint.ProgramId), vrpCalculateProgramPoint);
+
+                                    // The document is closed before the calculator is disposed;
+                                    // the COM object is then released and the variable nulled so
+                                    // the finally block does not release it again.
+                                    vrlCalculatedDocument.Zamknij();
+                                    vrsCalculationPoints.Dispose();
+                                }
+                            }
+                            Cl_ComObjectManager.ReleaseObject(vrlCalculatedDocument);
+                            vrlCalculatedDocument = null;
+                        }
+                        // A collection after each document helps free COM wrappers that would
+                        // otherwise build up over a long run.
+                        GC.Collect();
+                    }
+                }
+                finally
+                {
+                    // Releases whatever document and manager are still held if an exception
+                    // interrupts the loop.
+                    Cl_ComObjectManager.ReleaseObject(vrlCalculatedDocument);
+                    Cl_ComObjectManager.ReleaseObject(vrlDocumentManager);
+                }
+            }
+        }
+    }
+}
