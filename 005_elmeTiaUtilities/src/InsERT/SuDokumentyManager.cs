@@ -44,5 +44,6 @@ namespace InsERT
         [DispId(123)]
         [return: MarshalAs(UnmanagedType.Interface)]
         SuDokument DodajZK();
+        SuDokument WczytajDokument(object vrpId);
     }
 }

@@ -1,5 +1,5 @@
 using elmeTia.Utilities;
-using elmeTia.Utilities.Log.ExceptionHandler;
+using elmeTia.Utilities.ExceptionHandler;
 using galreVio.Parameters;
 
 namespace galreVio

@@ -28,6 +28,6 @@ namespace galreVio
             }
         }
 
-        public E_SystemType System => E_SystemType.NAV;
+        public E_SystemType System => E_SystemType.Navireo;
     }
 }

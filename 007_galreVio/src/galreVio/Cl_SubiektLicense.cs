@@ -29,6 +29,6 @@ namespace galreVio
             }
         }
 
-        public E_SystemType System => E_SystemType.GT;
+        public E_SystemType System => E_SystemType.Subiekt;
     }
 }

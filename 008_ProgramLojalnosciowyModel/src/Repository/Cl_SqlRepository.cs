@@ -2,7 +2,7 @@ using System.Linq.Expressions;
 using ProgramLojalnosciowyModel.Utilities;
 
 
-using elmeTia.Utilities.DataAccess.Interface;
+using I_Active = elmeTia.Utilities.EntityInterfaces.I_Active;
 
 
 namespace ProgramLojalnosciowyModel.Repository

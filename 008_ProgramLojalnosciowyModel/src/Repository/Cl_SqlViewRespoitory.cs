@@ -6,7 +6,6 @@ using System.Data.Entity;
 using System.Linq.Expressions;
 using ProgramLojalnosciowyModel.Utilities;
 
-using elmeTia.Utilities.DataAccess.Interface;
 
 namespace ProgramLojalnosciowyModel.Repository
 {

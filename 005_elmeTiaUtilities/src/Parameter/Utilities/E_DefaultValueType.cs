@@ -7,6 +7,7 @@ namespace elmeTia.Utilities.Parameter.Utilities
     {
         Global = 1,
         User = 2,
+        E_User = User,
         Workstation = 3,
         UserWorkstation = 4
     }
