@@ -1,3 +1,4 @@
+using System.Drawing;
 using elmeTia.Utilities.Session.Interface;
 using elmeTia.Utilities.Utilities;
 
@@ -35,6 +36,16 @@ namespace elmeTia.Utilities
 		public I_Session Session
 		{
 			get { return vrcSession; }
+		}
+
+		/// <summary>
+		/// The program's icon, shown by the host window.
+		/// </summary>
+		public Image ProgramIcon { get; private set; }
+
+		public void SetProgramIcon(Image vrpIcon)
+		{
+			ProgramIcon = vrpIcon;
 		}
 
 		/// <summary>

@@ -5,6 +5,6 @@ namespace elmeTia.Utilities
         /// <summary>
         /// None is minus one so the real marks start at zero.
         /// </summary>
-        None = -1, Dot = 0, QuestionMark = 1, ExclamationMark = 2
+        None = -1, Brak = None, Dot = 0, QuestionMark = 1, ExclamationMark = 2
     }
 }

@@ -1,0 +1,195 @@
+// Stand-in for the DevExpress WinForms controls (not the vendor's code): the grid (DevExpress.XtraGrid,
+// .Views.Grid, .Columns) on a DataGridView, and the layout control types (DevExpress.XtraLayout).
+using System;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace DevExpress.XtraGrid
+{
+    /// <summary>Shows the rows of DataSource (list, DataTable or BindingSource) as its MainView describes.</summary>
+    public class GridControl : Control, ISupportInitialize
+    {
+        internal readonly DataGridView Grid = new DataGridView
+        {
+            Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
+            SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false,
+        };
+        object dataSource;
+        GridView mainView;
+
+        public GridControl() { Controls.Add(Grid); }
+
+        protected override Size DefaultSize => new Size(400, 200);
+
+        public object DataSource { get => dataSource; set { dataSource = value; Bind(); } }
+
+        public GridView MainView
+        {
+            get { if (mainView == null) MainView = new GridView(); return mainView; }
+            set { mainView = value; if (value != null) value.Grid = this; Bind(); }
+        }
+
+        public void BeginInit() { }
+        public void EndInit() => Bind();
+
+        /// <summary>Rebuilds the columns from the view (all fields when it has none) and rebinds the data.</summary>
+        internal void Bind()
+        {
+            GridView view = MainView;
+            Grid.DataSource = null;
+            Grid.Columns.Clear();
+            Grid.AutoGenerateColumns = view.Columns.Count == 0;
+            foreach (var c in view.Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex))
+                Grid.Columns.Add(new DataGridViewTextBoxColumn
+                {
+                    Name = c.Name ?? c.FieldName, DataPropertyName = c.FieldName, HeaderText = c.Caption ?? c.FieldName, Width = Math.Max(5, c.Width),
+                });
+            Grid.ReadOnly = !view.OptionsBehavior.Editable;
+            Grid.StandardTab = view.OptionsBehavior.FocusLeaveOnTab;
+            Grid.DataSource = dataSource;
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    /// <summary>The grid's view: columns, options, and the focused row.</summary>
+    public class GridView : Component, ISupportInitialize
+    {
+        internal GridControl Grid;
+
+        public GridControl GridControl
+        {
+            get => Grid;
+            set { if (value != null) value.MainView = this; else Grid = null; }
+        }
+
+        public GridColumnCollection Columns { get; } = new GridColumnCollection();
+        public GridViewAppearances Appearance { get; } = new GridViewAppearances();
+        public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
+        public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
+        public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
+        public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
+        public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
+        public GridOptionsView OptionsView { get; } = new GridOptionsView();
+
+        public Rectangle ViewRect => Grid?.ClientRectangle ?? Rectangle.Empty;
+
+        /// <summary>Index of the focused row; int.MinValue when there is none.</summary>
+        public int FocusedRowHandle
+        {
+            get => Grid?.Grid.CurrentCell?.RowIndex ?? int.MinValue;
+            set
+            {
+                var g = Grid?.Grid;
+                var column = g?.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible);
+                if (column != null && value >= 0 && value < g.Rows.Count) g.CurrentCell = g.Rows[value].Cells[column.Index];
+            }
+        }
+
+        public object GetFocusedRow() => Grid?.Grid.CurrentRow?.DataBoundItem;
+
+        public void BeginInit() { }
+        public void EndInit() => Grid?.Bind();
+    }
+
+    public class GridViewAppearances
+    {
+        public AppearanceObject GroupRow { get; } = new AppearanceObject();
+    }
+
+    public class GridOptionsBehavior
+    {
+        public bool AllowIncrementalSearch { get; set; }
+        public bool AutoExpandAllGroups { get; set; }
+        public bool Editable { get; set; } = true;
+        public bool FocusLeaveOnTab { get; set; }
+    }
+
+    public class GridOptionsCustomization
+    {
+        public bool AllowGroup { get; set; } = true;
+        public bool AllowQuickHideColumns { get; set; } = true;
+    }
+
+    public class GridOptionsDetail
+    {
+        public bool EnableMasterViewMode { get; set; } = true;
+    }
+
+    public class GridOptionsMenu
+    {
+        public bool EnableColumnMenu { get; set; } = true;
+        public bool EnableFooterMenu { get; set; } = true;
+        public bool EnableGroupPanelMenu { get; set; } = true;
+        public bool ShowDateTimeGroupIntervalItems { get; set; } = true;
+        public bool ShowGroupSortSummaryItems { get; set; } = true;
+    }
+
+    public class GridOptionsSelection
+    {
+        public bool EnableAppearanceFocusedCell { get; set; } = true;
+    }
+
+    public class GridOptionsView
+    {
+        public bool ShowAutoFilterRow { get; set; }
+        public bool ShowGroupPanel { get; set; } = true;
+    }
+}
+
+namespace DevExpress.XtraGrid.Columns
+{
+    /// <summary>A grid column bound to FieldName; shown when Visible, ordered by VisibleIndex.</summary>
+    public class GridColumn
+    {
+        public string Caption { get; set; }
+        public string FieldName { get; set; } = "";
+        public string Name { get; set; }
+        public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
+        public bool Visible { get; set; }
+        public int VisibleIndex { get; set; } = -1;
+        public int Width { get; set; } = 75;
+    }
+
+    public class OptionsColumn
+    {
+        public bool FixedWidth { get; set; }
+    }
+
+    public class GridColumnCollection : Collection<GridColumn>
+    {
+        public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
+    }
+}
+
+namespace DevExpress.XtraLayout
+{
+    /// <summary>A container whose children keep the positions they are given.</summary>
+    public class LayoutControl : Control, ISupportInitialize
+    {
+        public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class OptionsCustomizationForm
+    {
+        public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; }
+    }
+
+    /// <summary>A layout cell (no behaviour beyond designer initialisation).</summary>
+    public class LayoutControlItem : Component, ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class EmptySpaceItem : LayoutControlItem { }
+}
