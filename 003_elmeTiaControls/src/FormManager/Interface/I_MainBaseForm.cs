@@ -1,4 +1,3 @@
-using elmeTia.Controls.MenuManager.Entity;
 namespace elmeTia.Controls.FormManager.Interface
 {
     /// <summary>
