@@ -1,7 +1,6 @@
 using System.Runtime.InteropServices;
 namespace InsERT
 {
-    [TypeIdentifier("f1e91071-83cc-4766-90ba-e038b005ace5", "InsERT.AutentykacjaEnum")]
     public enum AutentykacjaEnum
     {
         /// <summary>

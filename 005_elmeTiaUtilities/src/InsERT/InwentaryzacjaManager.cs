@@ -7,7 +7,6 @@ namespace InsERT
     /// 110.
     /// </summary>
     [Guid("9707325D-4FAE-4EF2-8C94-B37628E38695")]
-    [TypeIdentifier]
     [ComImport]
     public interface InwentaryzacjaManager : _GTA
     {

@@ -7,7 +7,6 @@ namespace InsERT
     /// keep its own value.
     /// </summary>
     [ComImport]
-    [TypeIdentifier]
     [Guid("D0253C29-C18B-466C-91FC-B0D29BF38ADB")]
     public interface SuDokumentyManager : _GTA
     {

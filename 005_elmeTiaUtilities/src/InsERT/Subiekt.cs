@@ -8,7 +8,6 @@ namespace InsERT
     /// </summary>
     [ComImport]
     [Guid("1AC1D192-883C-4B55-9EF3-19DE0DE3FC68")]
-    [TypeIdentifier]
     [DefaultMember("Baza")]
     public interface Subiekt : Aplikacja, _GTA
     {

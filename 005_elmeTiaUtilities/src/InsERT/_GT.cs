@@ -8,7 +8,6 @@ namespace InsERT
     /// </summary>
     [ComImport]
     [Guid("A60CB276-B0FB-498E-8885-33B01B4525E9")]
-    [TypeIdentifier]
     public interface _GT
     {
         /// <summary>

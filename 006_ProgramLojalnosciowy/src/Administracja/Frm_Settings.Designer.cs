@@ -32,10 +32,10 @@ namespace ProgramLojalnosciowy.Administracja
 			//
 			// pnlButtons
 			//
+			this.pnlButtons.Size = new System.Drawing.Size(744, 44);
 			this.pnlButtons.Controls.Add(this.btnSave);
 			this.pnlButtons.Controls.Add(this.btnCancel);
 			this.pnlButtons.Dock = System.Windows.Forms.DockStyle.Bottom;
-			this.pnlButtons.Height = 44;
 			this.pnlButtons.Name = "pnlButtons";
 			//
 			// btnSave

@@ -1,5 +1,6 @@
 using elmeTia.Dictionary.ExtendedOwnField.Utilities;
 using galreVio;
+using Parameters = galreVio.Parameters;
 using System;
 
 

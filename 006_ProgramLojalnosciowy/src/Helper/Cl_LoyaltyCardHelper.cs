@@ -1,6 +1,7 @@
 using ProgramLojalnosciowy.LoyalityCard.Business;
 using ProgramLojalnosciowy.LoyalityCard.View;
 using galreVio;
+using Parameters = galreVio.Parameters;
 using ProgramLojalnosciowyModel;
 using ProgramLojalnosciowyModel.UnitOfWork;
 using System.Data;

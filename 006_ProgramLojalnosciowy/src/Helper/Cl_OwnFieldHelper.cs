@@ -2,6 +2,7 @@ using elmeTia.Dictionary.ExtendedOwnField.Entity;
 using elmeTia.Dictionary.ExtendedOwnField.Manager;
 using elmeTia.Dictionary.ExtendedOwnField.Utilities;
 using galreVio;
+using Parameters = galreVio.Parameters;
 using ProgramLojalnosciowyModel.UnitOfWork;
 using System;
 

@@ -191,8 +191,8 @@ namespace ProgramLojalnosciowy.Programy.Presenter
                 {
                     for (int i = 0; i < wybrane.LiczbaElementow; i++)
                     {
-                        wybrane.GetEnumerator().MoveNext();
                         productIds.Add(Convert.ToInt32(wybrane.GetEnumerator().Current));
+                        wybrane.GetEnumerator().MoveNext();
                     }
                 }
             }

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using elmeTia.Controls.ModulesFormManager.ModulesForm.Interface;
 using elmeTia.Controls.ModulesFormManager.ModulesLoader.Loader.DirectoryModulesLoader;
+using elmeTia.Utilities.Session;
 
 namespace elmeTia.Controls.ModulesFormManager.ModulesForm.Presenter
 {
@@ -20,12 +21,15 @@ namespace elmeTia.Controls.ModulesFormManager.ModulesForm.Presenter
 		public I_MainProgram MainProgram { get; private set; }
 
 		/// <summary>
-		/// Sets the program's licence on its common object, then shows its name and menu.
+		/// Sets the program's licence on its common object, opens the host session (which fills
+		/// Cl_ProgramProperties), then shows its name and menu.
 		/// </summary>
 		public void Start()
 		{
 			MainProgram = CreateProgramInformation();
 			MainProgram.Common.SetLicense(MainProgram.GetLicenses().First());
+			MainProgram.Common.SetSession(new Cl_HostSession());
+			MainProgram.Common.Session.StartSession();
 			vrcView.ShowProgram(MainProgram.Common.ProgramName, MainProgram.GetMenuBuilder().CreateMenu());
 		}
 

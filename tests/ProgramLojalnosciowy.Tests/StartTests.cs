@@ -1,0 +1,72 @@
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using elmeTia.Controls.ModulesFormManager.ModulesForm.Interface;
+using elmeTia.Controls.ModulesFormManager.ModulesLoader.Loader.DirectoryModulesLoader;
+using galreVio;
+using galreVio.Parameters;
+using ProgramLojalnosciowy.Administracja;
+using ProgramLojalnosciowyMain;
+using ProgramLojalnosciowyMain.Menu;
+using Xunit;
+
+namespace ProgramLojalnosciowy.Tests
+{
+	/// <summary>
+	/// The start (main window, licence, host session, menu) and the settings dialog.
+	/// </summary>
+	public class StartTests : System.IDisposable
+	{
+		private readonly Frm_ProgramLojanosciowyMain vrcMainForm = new Frm_ProgramLojanosciowyMain();
+
+		public StartTests()
+		{
+			vrcMainForm.Show();
+		}
+
+		public void Dispose()
+		{
+			vrcMainForm.Dispose();
+		}
+
+		[Fact]
+		public void MainWindow_SetsLicenceOpensSessionAndShowsMenu()
+		{
+			Assert.IsType<Cl_SubiektLicense>(Cl_Common.Common.CurrentLicense);
+			Assert.True(Cl_Common.Common.Session.IsSessionStarted);
+			Assert.Equal("ADMIN", elmeTia.Utilities.Cl_ProgramProperties.User.Login);
+			string[] vrlCaptions = vrcMainForm.Controls.Find("grcMenu", true)[0].Controls.OfType<SimpleButton>().Reverse().Select(b => b.Text).ToArray();
+			Assert.Equal(new Cl_MenuBuilder().CreateMenu().Select(e => e.Caption).Concat(new[] { "Ustawienia" }), vrlCaptions);
+		}
+
+		[Fact]
+		public void Settings_SavesChangedParametersAfterOk_AndNotAfterCancel()
+		{
+			SaveThroughSettings(DialogResult.Cancel, "1", true);
+			Assert.False(new Cl_Parameter().RewriteCardOwnerOnDocument);
+			SaveThroughSettings(DialogResult.OK, "5,7", true);
+			Cl_Parameter vrlParameter = new Cl_Parameter();
+			Assert.Equal("5,7", vrlParameter.ServiceUserIdes);
+			Assert.True(vrlParameter.RewriteCardOwnerOnDocument);
+		}
+
+		[Fact]
+		public void Parameter_WithoutStoredValue_ReadsItsDefault()
+		{
+			Cl_Parameter vrlParameter = new Cl_Parameter();
+			Assert.Equal("False", vrlParameter[Cl_ParameterName.cnsShowAssignCard]);
+			Assert.Null(vrlParameter.ReceiptReturnNotExistOwnField);
+		}
+
+		private static void SaveThroughSettings(DialogResult vrpResult, string vrpServiceUsers, bool vrpRewriteOwner)
+		{
+			using (Frm_Settings vrlForm = new Frm_Settings(Cl_Common.Common, Enumerable.Empty<Cl_FoundModule<I_MainProgram>>()))
+			{
+				((BaseEdit)vrlForm.Controls.Find(Cl_ParameterName.cnsServiceUserIdes, true)[0]).EditValue = vrpServiceUsers;
+				((BaseEdit)vrlForm.Controls.Find(Cl_ParameterName.cnsRewriteCardOwnerOnDocument, true)[0]).EditValue = vrpRewriteOwner;
+				vrlForm.DialogResult = vrpResult;
+				vrlForm.Bind();
+			}
+		}
+	}
+}
