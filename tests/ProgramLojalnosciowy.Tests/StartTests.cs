@@ -42,12 +42,15 @@ namespace ProgramLojalnosciowy.Tests
 		[Fact]
 		public void Settings_SavesChangedParametersAfterOk_AndNotAfterCancel()
 		{
-			SaveThroughSettings(DialogResult.Cancel, "1", true);
-			Assert.False(new Cl_Parameter().RewriteCardOwnerOnDocument);
-			SaveThroughSettings(DialogResult.OK, "5,7", true);
-			Cl_Parameter vrlParameter = new Cl_Parameter();
-			Assert.Equal("5,7", vrlParameter.ServiceUserIdes);
-			Assert.True(vrlParameter.RewriteCardOwnerOnDocument);
+			Cl_Parameter vrlBefore = new Cl_Parameter();
+			string vrlServiceUsers = vrlBefore.ServiceUserIdes + ",7";
+			bool vrlRewriteOwner = !vrlBefore.RewriteCardOwnerOnDocument;
+			SaveThroughSettings(DialogResult.Cancel, vrlServiceUsers, vrlRewriteOwner);
+			Assert.Equal(vrlBefore.RewriteCardOwnerOnDocument, new Cl_Parameter().RewriteCardOwnerOnDocument);
+			SaveThroughSettings(DialogResult.OK, vrlServiceUsers, vrlRewriteOwner);
+			Cl_Parameter vrlAfter = new Cl_Parameter();
+			Assert.Equal(vrlServiceUsers, vrlAfter.ServiceUserIdes);
+			Assert.Equal(vrlRewriteOwner, vrlAfter.RewriteCardOwnerOnDocument);
 		}
 
 		[Fact]

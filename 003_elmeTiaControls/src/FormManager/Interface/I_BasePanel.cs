@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using DevExpress.XtraBars;
 using elmeTia.Controls.MenuManager.Entity;
-using elmeTia.Controls.ViewControl.Inteface;
+using elmeTia.Controls.ViewControl.Interface;
 namespace elmeTia.Controls.FormManager.Interface
 {
     public interface I_BasePanel

@@ -3,7 +3,6 @@ using elmeTia.Controls.FormManager.Interface;
 using elmeTia.Controls.Loader;
 using elmeTia.Controls.MenuManager.Entity;
 using elmeTia.Utilities;
-using elmeTia.Utilities.Logs;
 
 namespace elmeTia.Controls.FormManager.Utilities
 {

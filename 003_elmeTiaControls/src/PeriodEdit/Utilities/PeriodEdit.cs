@@ -3,11 +3,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraPrinting;
 using elmeTia.Utilities;
 using DevExpress.XtraEditors;
-using elmeTia.Controls.DBObject.Interface;
 using elmeTia.Controls.Loader;
-using elmeTia.Utilities.DBObject.DBSql.BaseClasses;
-using elmeTia.Utilities.Object.Utilities;
-using elmeTia.Utilities.Logs;
 
 
 namespace elmeTia.Controls.PeriodEdit.Utilities

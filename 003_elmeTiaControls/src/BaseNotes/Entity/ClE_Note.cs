@@ -1,0 +1,9 @@
+namespace elmeTia.Controls.BaseNotes.Entity
+{
+	/// <summary>
+	/// Notatka (tylko nazwana w I_BaseNotes).
+	/// </summary>
+	public class ClE_Note
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace elmeTia.Controls.PeriodEdit.Entity
+{
+	/// <summary>
+	/// Księgowość (tylko nazwana w I_PeriodEditAccounting).
+	/// </summary>
+	public class ClE_Accounting
+	{
+	}
+}
