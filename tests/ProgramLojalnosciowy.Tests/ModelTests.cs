@@ -18,17 +18,9 @@ namespace ProgramLojalnosciowy.Tests
     /// </summary>
     public class ModelTests
     {
-        private class Cl_TestUser : I_LoginUser
-        {
-            public int Id => 1;
-            public string FullName => "Jan Tester";
-            public string Password => "";
-            public string Login => "TEST";
-        }
-
         public ModelTests()
         {
-            Cl_ProgramProperties.User = new Cl_TestUser();
+            Cl_ProgramProperties.User = new Cl_LoginUser { Id = 1, FullName = "Jan Tester", Login = "TEST" };
         }
 
         private static string NewCardNumber()

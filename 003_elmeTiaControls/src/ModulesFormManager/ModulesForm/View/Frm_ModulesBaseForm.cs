@@ -36,6 +36,18 @@ namespace elmeTia.Controls.ModulesFormManager.ModulesForm.View
 			vrcPresenter.Start();
 		}
 
+		/// <summary>
+		/// Closing the window ends the host session the start opened.
+		/// </summary>
+		protected override void OnFormClosed(FormClosedEventArgs e)
+		{
+			base.OnFormClosed(e);
+			if (vrcPresenter != null && vrcPresenter.MainProgram.Common.Session != null)
+			{
+				vrcPresenter.MainProgram.Common.Session.Dispose();
+			}
+		}
+
 		public void ShowProgram(string vrpProgramName, IEnumerable<Cl_MenuEntry> vrpMenu)
 		{
 			lblProgramName.Text = vrpProgramName;
