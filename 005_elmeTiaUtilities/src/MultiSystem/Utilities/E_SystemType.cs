@@ -7,6 +7,8 @@ namespace elmeTia.Utilities.MultiSystem.Utilities
     {
         Subiekt = 1,
         Navireo = 2,
-        Nexo = 3
+        Nexo = 3,
+        Comarch = 4,
+        Aven = 5
     }
 }
