@@ -44,7 +44,7 @@ namespace InsERT.Host
     }
 
     /// <summary>
-    /// Loads documents; adding documents is not part of the stand-in.
+    /// Loads stored documents and creates new ones (saved by Zapisz), each kind with the host's document type.
     /// </summary>
     internal class Cl_DokumentyManager : SuDokumentyManager
     {
@@ -63,15 +63,15 @@ namespace InsERT.Host
             return Cl_Dokument.Wczytaj(vrcPolaczenie, Convert.ToInt32(vrpId));
         }
 
-        public SuDokument DodajFS() { throw new NotSupportedException(); }
-        public SuDokument DodajMM() { throw new NotSupportedException(); }
-        public SuDokument DodajPA() { throw new NotSupportedException(); }
-        public SuDokument DodajPAi() { throw new NotSupportedException(); }
-        public SuDokument DodajPW() { throw new NotSupportedException(); }
-        public SuDokument DodajPZ() { throw new NotSupportedException(); }
-        public SuDokument DodajRW() { throw new NotSupportedException(); }
-        public SuDokument DodajWZ() { throw new NotSupportedException(); }
-        public SuDokument DodajZD() { throw new NotSupportedException(); }
-        public SuDokument DodajZK() { throw new NotSupportedException(); }
+        public SuDokument DodajFS() { return Cl_Dokument.Nowy(vrcPolaczenie, "FS", 2, 0); }
+        public SuDokument DodajMM() { return Cl_Dokument.Nowy(vrcPolaczenie, "MM", 9, 0); }
+        public SuDokument DodajPA() { return Cl_Dokument.Nowy(vrcPolaczenie, "PA", 21, 0); }
+        public SuDokument DodajPAi() { return Cl_Dokument.Nowy(vrcPolaczenie, "PAi", 21, 1); }
+        public SuDokument DodajPW() { return Cl_Dokument.Nowy(vrcPolaczenie, "PW", 12, 0); }
+        public SuDokument DodajPZ() { return Cl_Dokument.Nowy(vrcPolaczenie, "PZ", 10, 0); }
+        public SuDokument DodajRW() { return Cl_Dokument.Nowy(vrcPolaczenie, "RW", 13, 0); }
+        public SuDokument DodajWZ() { return Cl_Dokument.Nowy(vrcPolaczenie, "WZ", 11, 0); }
+        public SuDokument DodajZD() { return Cl_Dokument.Nowy(vrcPolaczenie, "ZD", 15, 0); }
+        public SuDokument DodajZK() { return Cl_Dokument.Nowy(vrcPolaczenie, "ZK", 14, 0); }
     }
 }

@@ -45,8 +45,7 @@ namespace InsERT.Host
 
     /// <summary>
     /// A host object's properties, kept by name as the host returns them (DBNull for an empty value).
-    /// A set is kept on the object only: the host writes an object to its tables on Zapisz, which the
-    /// add-on never calls.
+    /// A set is kept on the object only until the host writes the object to its tables (Zapisz).
     /// </summary>
     internal abstract class Cl_ObiektHosta
     {

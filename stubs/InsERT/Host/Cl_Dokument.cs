@@ -1,4 +1,4 @@
-// Stand-in of the host ERP (InsERT GT), not the vendor's code: a document loaded from the host's tables
+// Stand-in of the host ERP (InsERT GT), not the vendor's code: a document loaded from (or added to) the host's tables
 // (dok__Dokument, dok_Pozycja, pw_Pole, pw_Dane) with its positions and own fields.
 using System;
 using System.Collections.Generic;
@@ -8,7 +8,7 @@ using elmeTia.Dictionary.ExtendedOwnField.Utilities;
 namespace InsERT.Host
 {
     /// <summary>
-    /// A stored document. Changes stay on the object: Zamknij closes it without saving, as the host
+    /// A stored or new document. Changes stay on the object: Zamknij closes it without saving, as the host
     /// does for a document that was not saved (Zapisz).
     /// </summary>
     internal class Cl_Dokument : Cl_ObiektHosta, SuDokument
@@ -30,6 +30,7 @@ namespace InsERT.Host
 
         private readonly string vrcPolaczenie;
         private readonly Cl_PolaWlasne vrcPolaWlasne = new Cl_PolaWlasne();
+        private string vrcSymbol;
         private List<object> vrcPozycje;
 
         private Cl_Dokument(string vrpPolaczenie)
@@ -71,6 +72,36 @@ namespace InsERT.Host
             vrlWynik.DokumentyZrodlowe = Convert.IsDBNull(vrlDok["dok_DoDokId"]) ? new int[0] : new[] { Convert.ToInt32(vrlDok["dok_DoDokId"]) };
             vrlWynik.WczytajPolaWlasne(vrpId);
             return vrlWynik;
+        }
+
+        /// <summary>
+        /// A new document of a kind (its symbol, type and subtype), issued today; it is stored by Zapisz.
+        /// </summary>
+        public static Cl_Dokument Nowy(string vrpPolaczenie, string vrpSymbol, int vrpTyp, int vrpPodtyp)
+        {
+            Cl_Dokument vrlWynik = new Cl_Dokument(vrpPolaczenie) { vrcSymbol = vrpSymbol, Typ = vrpTyp, Podtyp = vrpPodtyp, DokumentyZrodlowe = new int[0] };
+            foreach (string vrlNazwa in new[] { "Identyfikator", "NumerPelny", "KategoriaId", "Wystawil", "Uwagi", "KontrahentId", "OdbiorcaId", "Odebral",
+                                                "TerminRealizacji", "MagazynNadawczyId", "MagazynOdbiorczyId", "NumerOryginalny" })
+            {
+                vrlWynik.vrcWartosci[vrlNazwa] = DBNull.Value;
+            }
+            vrlWynik.DataWystawienia = DateTime.Today;
+            vrlWynik.StatusDokumentu = 1;
+            vrlWynik.WalutaSymbol = "PLN";
+            return vrlWynik;
+        }
+
+        /// <summary>
+        /// Stores a new document's header in dok__Dokument and numbers it with its symbol and id.
+        /// </summary>
+        public void Zapisz()
+        {
+            int vrlId = Convert.ToInt32(Cl_Baza.Czytaj(vrcPolaczenie,
+                "INSERT INTO dok__Dokument (dok_Typ, dok_Podtyp, dok_DataWyst, dok_PlatnikId, dok_OdbiorcaId, dok_Status, dok_Uwagi) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6); " +
+                "SELECT scope_identity() AS dok_Id", Typ, Podtyp, DataWystawienia, KontrahentId, OdbiorcaId, StatusDokumentu, Uwagi)[0]["dok_Id"]);
+            vrcWartosci["Identyfikator"] = vrlId;
+            NumerPelny = vrcSymbol + " " + vrlId;
+            Cl_Baza.Czytaj(vrcPolaczenie, "UPDATE dok__Dokument SET dok_Nr = @p0, dok_NrPelny = @p1 WHERE dok_Id = @p0", vrlId, NumerPelny);
         }
 
         /// <summary>

@@ -28,6 +28,7 @@ namespace InsERT
         Indeks<string> PoleWlasne { get; }
         SuPozycje Pozycje { get; }
         void Zamknij();
+        void Zapisz();
         object DataWystawienia { get; set; }
         object KategoriaId { get; set; }
         object Wystawil { get; set; }
