@@ -96,5 +96,22 @@ namespace ProgramLojalnosciowy.Tests
                 Assert.Equal("RW " + vrlLog[1].DocumentId, vrlGift.NumerPelny);
             }
         }
+    
+        [Fact]
+        public void Journal_ShowsBalancesAndHistoryOfCustomer()
+        {
+            string vrlDescription = Guid.NewGuid().ToString("N");
+            Assert.True(SavePoints(E_PointType.Correction, 3, 2, 15, vrlDescription));
+            ProgramLojalnosciowy.Helper.Cl_CustomerHelper.CustomerId = 3;
+            using (Frm_Dziennik vrlForm = new Frm_Dziennik())
+            {
+                vrlForm.Show();
+                Application.DoEvents();
+                var vrlSummary = ((UC_CustomerPointSummary)vrlForm.Controls.Find("vruSummary", true)[0]).DataSource;
+                Assert.Equal(Balance(3, 2), vrlSummary.Single(x => x.Pool == "Pula promocyjna").Points);
+                var vrlHistory = (System.Collections.Generic.IList<ClE_PointLog>)((DevExpress.XtraGrid.GridControl)vrlForm.Controls.Find("grcHistory", true)[0]).DataSource;
+                Assert.Equal(15, vrlHistory.Single(x => x.Desc == vrlDescription).Points);
+            }
+        }
     }
 }

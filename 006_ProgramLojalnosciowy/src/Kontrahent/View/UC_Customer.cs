@@ -1,0 +1,137 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using elmeTia.Controls.ModulesFormManager.BasePanel.Utilities;
+using elmeTia.Controls.ModulesFormManager.BasePanel.Utilities.Menu;
+using galreVio;
+using ProgramLojalnosciowy.Helper;
+using ProgramLojalnosciowy.Kontrahent.Presenter;
+using ProgramLojalnosciowy.LoyalityCard.Presenter;
+using ProgramLojalnosciowyCommon;
+using ProgramLojalnosciowyModel;
+using ProgramLojalnosciowyModel.UnitOfWork;
+
+namespace ProgramLojalnosciowy.Kontrahent.View
+{
+    /// <summary>
+    /// Panel Kontrahenci: lista kart. Operacje menu dotyczą właściciela zaznaczonej karty (kontrahenta
+    /// albo jego pracownika); bez zaznaczonej karty operacja tylko o tym informuje.
+    /// </summary>
+    public partial class UC_Customer : XtraUserControl, I_OperationMenuGetter
+    {
+        private readonly ClP_Customer vrcPresenter;
+
+        public UC_Customer()
+        {
+            InitializeComponent();
+            vrcPresenter = new ClP_Customer(this);
+        }
+
+        public IEnumerable<I_PanelMenuGroup> GetOperationMenu()
+        {
+            return vrcPresenter.CreateMenu();
+        }
+
+        /// <summary>
+        /// Dziennik punktów kontrahenta, do którego należy karta.
+        /// </summary>
+        public void ShowPointsHistory()
+        {
+            ClE_CardOwnerData vrlOwner = GetCardOwner();
+            if (vrlOwner != null)
+            {
+                Cl_CustomerHelper.CustomerId = vrlOwner.CustomerId.Value;
+                using (Frm_Dziennik vrlForm = new Frm_Dziennik())
+                {
+                    vrlForm.ShowDialog();
+                }
+            }
+        }
+
+        public void CorrectPoints()
+        {
+            ChangePoints(E_PointType.Correction);
+        }
+
+        public void IssueReward()
+        {
+            ChangePoints(E_PointType.Prize);
+        }
+
+        /// <summary>
+        /// Przenosi punkty zaznaczonej karty na wybraną inną aktywną kartę tego samego właściciela.
+        /// </summary>
+        public void TransferPoint()
+        {
+            ClE_CardList vrlCard = GetFocusedCard();
+            if (vrlCard == null)
+            {
+                return;
+            }
+            ClP_LoyalityCardList vrlCards = new ClP_LoyalityCardList(vruCardList);
+            zzs_loy_GetDataCard_Result vrlDataCard = vrlCards.GetCastomerCard(vrlCard.CardId);
+            try
+            {
+                vrlCards.CardToTransferExists(vrlDataCard);
+            }
+            catch (InvalidOperationException vrlException)
+            {
+                Cl_Common.Messages.Error(vrlException.Message);
+                return;
+            }
+            int vrlOwnerId = vrlDataCard.ca_obid.Value;
+            using (Frm_TransferCardSelect vrlForm = new Frm_TransferCardSelect(vrcPresenter.GetCustomerCard(vrlDataCard.ca_obtyp.Value, vrlOwnerId, vrlOwnerId)
+                .Where(x => x.ca_active && x.ca_id != vrlDataCard.ca_id).ToList()))
+            {
+                if (vrlForm.ShowDialog() == DialogResult.OK)
+                {
+                    vrlCards.TransferCard(vrlDataCard, vrlForm.SelectedCardNumber);
+                    vrlCards.RefreshDataSource();
+                }
+            }
+        }
+
+        private void ChangePoints(E_PointType vrpType)
+        {
+            ClE_CardOwnerData vrlOwner = GetCardOwner();
+            if (vrlOwner != null)
+            {
+                using (Frm_CustomerPoints vrlForm = new Frm_CustomerPoints(vrpType, vrlOwner.CustomerId.Value, vrlOwner.EmployeeId))
+                {
+                    if (vrlForm.ShowDialog() == DialogResult.OK)
+                    {
+                        new ClP_LoyalityCardList(vruCardList).RefreshDataSource();
+                    }
+                }
+            }
+        }
+
+        private ClE_CardList GetFocusedCard()
+        {
+            ClE_CardList vrlCard = vruCardList.GetCurrentObject() as ClE_CardList;
+            if (vrlCard == null)
+            {
+                Cl_Common.Messages.Message("Zaznacz kartę na liście.");
+            }
+            return vrlCard;
+        }
+
+        /// <summary>
+        /// Właściciel zaznaczonej karty (kontrahent, a dla karty pracownika także pracownik) albo null.
+        /// </summary>
+        private ClE_CardOwnerData GetCardOwner()
+        {
+            ClE_CardList vrlCard = GetFocusedCard();
+            if (vrlCard == null)
+            {
+                return null;
+            }
+            using (I_UnitOfWork vrlUnitOfWork = new Cl_UnitOfWork())
+            {
+                return vrlUnitOfWork.GetCardOwnerData(vrlCard.CardNumber);
+            }
+        }
+    }
+}
