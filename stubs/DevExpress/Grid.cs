@@ -23,7 +23,11 @@ namespace DevExpress.XtraGrid
         object dataSource;
         GridView mainView;
 
-        public GridControl() { Controls.Add(Grid); }
+        public GridControl()
+        {
+            Controls.Add(Grid);
+            Grid.CurrentCellChanged += (s, e) => mainView?.OnFocusedRowChanged();
+        }
 
         protected override Size DefaultSize => new Size(400, 200);
 
@@ -95,6 +99,21 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public object GetFocusedRow() => Grid?.Grid.CurrentRow?.DataBoundItem;
 
+        /// <summary>Raised when another row (or none) gets the focus, also after the rows are rebound.</summary>
+        public event DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler FocusedRowChanged;
+        int focusedRow = int.MinValue;
+        object focusedObject;
+
+        internal void OnFocusedRowChanged()
+        {
+            int previous = focusedRow;
+            object row = GetFocusedRow();
+            if (previous == FocusedRowHandle && row == focusedObject) return;
+            focusedRow = FocusedRowHandle;
+            focusedObject = row;
+            FocusedRowChanged?.Invoke(this, new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs(previous, focusedRow));
+        }
+
         public void BeginInit() { }
         public void EndInit() => Grid?.Bind();
     }
@@ -141,6 +160,23 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public bool ShowAutoFilterRow { get; set; }
         public bool ShowGroupPanel { get; set; } = true;
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
+
+    public class FocusedRowChangedEventArgs : EventArgs
+    {
+        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
+        {
+            PrevFocusedRowHandle = prevFocusedRowHandle;
+            FocusedRowHandle = focusedRowHandle;
+        }
+
+        public int PrevFocusedRowHandle { get; }
+        public int FocusedRowHandle { get; }
     }
 }
 

@@ -59,6 +59,7 @@ sealed class TI
             case 0x28: break;
             case 0xE7: case 0xA7: case 0xEF: case 0xAF: t.Len = r.U16(); t.Coll = r.Bytes(5); break;
             case 0xA5: case 0xAD: t.Len = r.U16(); break;
+            case 0x63: t.Len = (int)r.U32(); t.Coll = r.Bytes(5); break; // ntext: SqlClient sends sp_executesql's @stmt so when it is over 4000 characters
             default: throw new NotSupportedException($"TDS parameter type 0x{t.T:X2} is not supported by the stand-in");
         }
         return t;
@@ -96,6 +97,11 @@ sealed class TI
 
     public object ReadVal(Rd r)
     {
+        if (T == 0x63)
+        {
+            uint n = r.U32();
+            return n == uint.MaxValue ? null : Encoding.Unicode.GetString(r.Bytes((int)n));
+        }
         if (Var)
         {
             byte[] d;

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using elmeTia.API.MainMenu;
+using ProgramLojalnosciowy.Programy.View;
 
 namespace ProgramLojalnosciowyMain.Menu
 {
@@ -10,7 +11,7 @@ namespace ProgramLojalnosciowyMain.Menu
 	{
 		public IEnumerable<Cl_MenuEntry> CreateMenu()
 		{
-			yield break;
+			yield return new Cl_MenuEntry("Programy", () => new UC_Program());
 		}
 	}
 }

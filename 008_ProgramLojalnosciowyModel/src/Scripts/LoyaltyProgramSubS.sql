@@ -35,6 +35,13 @@ create function getpersonalreceiptid(dokid int) returns setof int language sql s
   select r.dok_id from dok__dokument d join dok__dokument r on r.dok_id = d.dok_dodokid where d.dok_id = $1 and r.dok_typ = 21 and r.dok_podtyp = 2 $$;
 create function zzs_loh_pobierzkategoriedokumentow() returns table (kat_id int, kat_nazwa text) language sql stable as $$
   select k.kat_id, k.kat_nazwa from sl_kategoria k order by k.kat_nazwa $$;
+-- the program editor's lists: warehouses, customer groups and customer attributes
+create function zzs_loh_pobierzmagazyny() returns table (id int, name text) language sql stable as $$
+  select m.mag_id, m.mag_nazwa from sl_magazyn m order by m.mag_nazwa $$;
+create function zzs_loh_pobierzgrupykontrahentow() returns table (id int, name text) language sql stable as $$
+  select g.grk_id, g.grk_nazwa from sl_grupakh g order by g.grk_nazwa $$;
+create function zzs_loh_pobierzcechykontrahentow() returns table (id int, name text) language sql stable as $$
+  select c.ckh_id, c.ckh_nazwa from sl_cechakh c order by c.ckh_nazwa $$;
 
 -- own fields: the pw_dane text column of the own field named name for objects of type objtype
 create function zzs_loy_ownfieldcolumn(name text, objtype int) returns text language sql stable as $$

@@ -89,6 +89,8 @@ create function zzs_loy_carddelete(ca_id bigint) returns void language sql as $$
   delete from zzs_loy_card c where c.ca_id = $1 $$;
 
 -- programs, category bonuses
+create function zzs_loy_pobierzpule() returns table (id int, name text) language sql stable as $$
+  select u.pu_id, u.pu_nazwa from zzs_loy_pool u order by u.pu_id $$;
 create function zzs_loy_programcategorybonusget(pk_prl_id int, pk_kat_id int) returns setof zzs_loy_programcategory language sql stable as $$
   select * from zzs_loy_programcategory k where k.pk_prl_id = $1 and k.pk_kat_id = $2 $$;
 

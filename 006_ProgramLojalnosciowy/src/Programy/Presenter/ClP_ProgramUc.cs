@@ -6,6 +6,7 @@ using elmeTia.Controls.ModulesFormManager.BasePanel.Utilities.Menu.Fluent;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Data.Entity;
 using InsERT;
 using elmeTia.Controls.Loader.Utilities;
 using ProgramLojalnosciowyModel;
@@ -66,6 +67,55 @@ namespace ProgramLojalnosciowy.Programy.Presenter
                 .EndCreateGroup();
 
             return vrlCreator.GetOperationMenu();
+        }
+
+        /// <summary>
+        /// The programs by name.
+        /// </summary>
+        public List<ClE_Program> GetPrograms()
+        {
+            using (Cl_Model vrlModel = new Cl_Model())
+            {
+                vrlModel.Configuration.ProxyCreationEnabled = false;
+                return vrlModel.Program.OrderBy(vrlProgram => vrlProgram.Name).ToList();
+            }
+        }
+
+        public List<ClE_Policy> GetPolicies(int vrpProgramId)
+        {
+            using (Cl_Model vrlModel = new Cl_Model())
+            {
+                vrlModel.Configuration.ProxyCreationEnabled = false;
+                return vrlModel.GetPolicyByProgramIdList(vrpProgramId).OrderBy(vrlPolicy => vrlPolicy.Id).ToList();
+            }
+        }
+
+        /// <summary>
+        /// Saves a copy of the program, named as a copy, with its category bonuses and its policies with their
+        /// products, product groups and customers (all as new rows); returns the copy's id.
+        /// </summary>
+        public int MakeDoubleProgram(int vrpProgramId)
+        {
+            using (Cl_Model vrlModel = new Cl_Model())
+            {
+                vrlModel.Configuration.ProxyCreationEnabled = false;
+                ClE_Program vrlProgram = vrlModel.Program.AsNoTracking().Include("ProgramCategoryList").Single(vrlItem => vrlItem.Id == vrpProgramId);
+                vrlProgram.PolicyList = vrlModel.Policy.AsNoTracking().Include("Products").Include("ProductGroups").Include("Customers")
+                    .Where(vrlItem => vrlItem.ProgramId == vrpProgramId).ToList();
+                vrlProgram.Name += " - kopia";
+                vrlModel.Program.Add(vrlProgram);
+                vrlModel.SaveChanges();
+                return vrlProgram.Id;
+            }
+        }
+
+        /// <summary>
+        /// Deletes the policy; its products, product groups and customers go with it.
+        /// </summary>
+        public void DeletePolicy(int vrpPolicyId)
+        {
+            using (Cl_Model vrlModel = new Cl_Model())
+                vrlModel.zzs_loy_PolicyDelete(vrpPolicyId);
         }
 
         private void CalculateProgramPoints(Cl_Loader vrpLoader, int vrpProgramId, bool vrpCalculateProgramPoint)

@@ -1,0 +1,246 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Entity;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using elmeTia.Controls.ModulesFormManager.BasePanel.Utilities;
+using ProgramLojalnosciowy.Programy;
+using ProgramLojalnosciowy.Programy.View;
+using ProgramLojalnosciowyMain.Menu;
+using ProgramLojalnosciowyModel;
+using Xunit;
+
+namespace ProgramLojalnosciowy.Tests
+{
+    /// <summary>
+    /// The programs panel as the main menu gives it: programs with their category bonuses, their policies,
+    /// and the recalculation offered after a change.
+    /// </summary>
+    public class ProgramPanelTests : IClassFixture<Cl_HostSessionFixture>, IDisposable
+    {
+        /// <summary>
+        /// While it lives, hands each modal window (message boxes too) once to the handler. A window opened
+        /// by the handler is watched by a timer of its own, since a timer does not tick inside its own handler.
+        /// </summary>
+        private sealed class Cl_Modal : IDisposable
+        {
+            private readonly Timer vrcTimer = new Timer { Interval = 50 };
+
+            public Cl_Modal(Action<Form> vrpHandler, List<Form> vrpSeen)
+            {
+                vrcTimer.Tick += (vrpSender, vrpArgs) =>
+                {
+                    foreach (Form vrlForm in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !vrpSeen.Contains(f)).ToList())
+                    {
+                        vrpSeen.Add(vrlForm);
+                        using (new Cl_Modal(vrpHandler, vrpSeen))
+                            vrpHandler(vrlForm);
+                    }
+                };
+                vrcTimer.Start();
+            }
+
+            public void Dispose()
+            {
+                vrcTimer.Dispose();
+            }
+        }
+
+        private readonly Form vrcHost = new Form();
+        private UC_Program vrcPanel;
+
+        /// <summary>
+        /// The panel of the main menu's Programy entry, shown (it reads the programs when created).
+        /// </summary>
+        private void OpenPanel()
+        {
+            vrcPanel = (UC_Program)new Cl_MenuBuilder().CreateMenu().Single(vrlEntry => vrlEntry.Caption == "Programy").CreatePanel();
+            vrcHost.Controls.Add(vrcPanel);
+            vrcHost.Show();
+        }
+
+        public void Dispose()
+        {
+            vrcHost.Dispose();
+        }
+
+        private static T Find<T>(Control vrpParent, string vrpName) where T : Control
+        {
+            return (T)vrpParent.Controls.Find(vrpName, true)[0];
+        }
+
+        private static void Click(Control vrpParent, string vrpName)
+        {
+            Find<Button>(vrpParent, vrpName).PerformClick();
+        }
+
+        /// <summary>
+        /// Runs a panel command; message boxes are answered in turn from vrpAnswers (their count is checked),
+        /// other windows go to vrpHandler.
+        /// </summary>
+        private void Run(Action vrpCommand, Action<Form> vrpHandler, params DialogResult[] vrpAnswers)
+        {
+            Queue<DialogResult> vrlAnswers = new Queue<DialogResult>(vrpAnswers);
+            using (new Cl_Modal(vrlForm =>
+            {
+                if (vrlForm.GetType().Assembly == typeof(Form).Assembly)
+                    vrlForm.DialogResult = vrlAnswers.Dequeue();
+                else
+                    vrpHandler(vrlForm);
+            }, new List<Form>()))
+                vrpCommand();
+            Assert.Empty(vrlAnswers);
+        }
+
+        private GridControl Grid(string vrpName)
+        {
+            return Find<GridControl>(vrcPanel, vrpName);
+        }
+
+        private void FocusProgram(int vrpProgramId)
+        {
+            Grid("grcPrograms").MainView.FocusedRowHandle = ((List<ClE_Program>)Grid("grcPrograms").DataSource).FindIndex(p => p.Id == vrpProgramId);
+        }
+
+        private ClE_Program FocusedProgram
+        {
+            get { return (ClE_Program)Grid("grcPrograms").MainView.GetFocusedRow(); }
+        }
+
+        private static ClE_Program LoadProgram(int vrpId)
+        {
+            using (Cl_Model vrlModel = new Cl_Model())
+            {
+                vrlModel.Configuration.LazyLoadingEnabled = false;
+                ClE_Program vrlProgram = vrlModel.Program.Include("ProgramCategoryList").Single(p => p.Id == vrpId);
+                vrlModel.Policy.Include("Products").Include("ProductGroups").Include("Customers").Where(p => p.ProgramId == vrpId).Load();
+                return vrlProgram;
+            }
+        }
+
+        /// <summary>
+        /// A saved program with one policy that has a product, a product group and a customer.
+        /// </summary>
+        private static ClE_Program NewProgramWithPolicy()
+        {
+            using (Cl_Model vrlModel = new Cl_Model())
+            {
+                ClE_Program vrlProgram = new ClE_Program { Name = "Program " + Guid.NewGuid().ToString("N"), State = 1, PoolId = 1 };
+                ClE_Policy vrlPolicy = new ClE_Policy { Value = 10m, Points = 2 };
+                vrlPolicy.Products.Add(new ClE_PolicyProduct { ObjectId = 1, ObjectType = 1 });
+                vrlPolicy.ProductGroups.Add(new ClE_PolicyProductGroup { ProductGroupId = 2 });
+                vrlPolicy.Customers.Add(new ClE_PolicyCustomer { CustomerId = 1 });
+                vrlProgram.PolicyList.Add(vrlPolicy);
+                vrlModel.Program.Add(vrlProgram);
+                vrlModel.SaveChanges();
+                return vrlProgram;
+            }
+        }
+
+        [Fact]
+        public void MenuBuilder_GivesProgramsPanelWithItsTwoGroups()
+        {
+            OpenPanel();
+            var vrlMenu = ((I_OperationMenuGetter)vrcPanel).GetOperationMenu().ToList();
+
+            Assert.Equal(new[] { "Programy", "Polityki" }, vrlMenu.Select(g => g.Caption));
+            Assert.Equal(new[] { "Dodaj program", "Edytuj program", "Powiel program" }, vrlMenu[0].Items.Select(i => i.Caption));
+            Assert.Equal(new[] { "Dodaj politykę", "Edytuj politykę", "Usuń politykę" }, vrlMenu[1].Items.Select(i => i.Caption));
+            Assert.All(vrlMenu.SelectMany(g => g.Items), i => Assert.NotNull(i.Icon));
+        }
+
+        [Fact]
+        public void Panel_AddsEditsAndDuplicatesProgramWithCategoryBonus_RefusingOneWithoutName()
+        {
+            string vrlName = "Program " + Guid.NewGuid().ToString("N");
+            OpenPanel();
+            // Add: Zapisz without a name is refused with a message; then the name, the pool and a 5% bonus
+            // for category 1 are saved, and the recalculation is declined.
+            Run(vrcPanel.AddProgram, vrlForm =>
+            {
+                if (vrlForm is Frm_CategoryBonus)
+                {
+                    Find<BaseEdit>(vrlForm, "frint_Category").EditValue = 1;
+                    Find<BaseEdit>(vrlForm, "frint_Bonus").EditValue = 5m;
+                    Click(vrlForm, "btn_Zapisz");
+                    return;
+                }
+                Click(vrlForm, "btnSave");
+                Assert.True(vrlForm.Visible);
+                Find<BaseEdit>(vrlForm, "txtName").EditValue = vrlName;
+                Find<BaseEdit>(vrlForm, "luePool").EditValue = 1;
+                Click(vrlForm, "btnAddBonus");
+                Click(vrlForm, "btnSave");
+            }, DialogResult.OK, DialogResult.No);
+            Assert.Equal(vrlName, FocusedProgram.Name);
+            int vrlId = FocusedProgram.Id;
+            Assert.Equal(new[] { Tuple.Create(1, 5) }, LoadProgram(vrlId).ProgramCategoryList.Select(c => Tuple.Create(c.CategoryId, c.Bonus)));
+
+            // Edit: the bonus becomes 7%.
+            Run(vrcPanel.EditProgram, vrlForm =>
+            {
+                if (vrlForm is Frm_CategoryBonus)
+                {
+                    Find<BaseEdit>(vrlForm, "frint_Bonus").EditValue = 7m;
+                    Click(vrlForm, "btn_Zapisz");
+                    return;
+                }
+                Assert.Equal(vrlName, Find<BaseEdit>(vrlForm, "txtName").EditValue);
+                Find<GridControl>(vrlForm, "grcCategoryBonus").MainView.FocusedRowHandle = 0;
+                Click(vrlForm, "btnEditBonus");
+                Click(vrlForm, "btnSave");
+            }, DialogResult.No);
+            Assert.Equal(7, LoadProgram(vrlId).ProgramCategoryList.Single().Bonus);
+
+            // Duplicate: a new program named as a copy, with the bonus and the policy with its children.
+            using (Cl_Model vrlModel = new Cl_Model())
+            {
+                ClE_Policy vrlPolicy = new ClE_Policy { ProgramId = vrlId, Value = 10m, Points = 3 };
+                vrlPolicy.Products.Add(new ClE_PolicyProduct { ObjectId = 1, ObjectType = 1 });
+                vrlPolicy.ProductGroups.Add(new ClE_PolicyProductGroup { ProductGroupId = 2 });
+                vrlPolicy.Customers.Add(new ClE_PolicyCustomer { CustomerId = 1 });
+                vrlModel.Policy.Add(vrlPolicy);
+                vrlModel.SaveChanges();
+            }
+            vrcPanel.MakeDoubleProgram();
+            ClE_Program vrlCopy = LoadProgram(FocusedProgram.Id);
+            Assert.NotEqual(vrlId, vrlCopy.Id);
+            Assert.Equal(vrlName + " - kopia", vrlCopy.Name);
+            Assert.Equal(7, vrlCopy.ProgramCategoryList.Single().Bonus);
+            ClE_Policy vrlCopied = vrlCopy.PolicyList.Single();
+            Assert.Equal(3, vrlCopied.Points);
+            Assert.Equal(1, vrlCopied.Products.Single().ObjectId);
+            Assert.Equal(2, vrlCopied.ProductGroups.Single().ProductGroupId);
+            Assert.Equal(1, vrlCopied.Customers.Single().CustomerId);
+            Assert.Single(LoadProgram(vrlId).PolicyList);
+        }
+
+        [Fact]
+        public void Panel_DeletesFocusedPolicyWithItsChildren_AndSaysWhenNoneIsFocused()
+        {
+            ClE_Program vrlProgram = NewProgramWithPolicy();
+            ClE_Program vrlEmpty = NewProgramWithPolicy();
+            using (Cl_Model vrlModel = new Cl_Model())
+                vrlModel.zzs_loy_PolicyDelete(vrlEmpty.PolicyList.Single().Id);
+            int vrlPolicyId = vrlProgram.PolicyList.Single().Id;
+            OpenPanel();
+
+            FocusProgram(vrlEmpty.Id);
+            Run(vrcPanel.DeletePolitics, null, DialogResult.OK);
+
+            FocusProgram(vrlProgram.Id);
+            Assert.Equal(vrlPolicyId, ((List<ClE_Policy>)Grid("grcPolicies").DataSource).Single().Id);
+            Run(vrcPanel.DeletePolitics, null, DialogResult.Yes, DialogResult.No);
+            Assert.Empty((List<ClE_Policy>)Grid("grcPolicies").DataSource);
+            using (Cl_Model vrlModel = new Cl_Model())
+            {
+                Assert.False(vrlModel.Policy.Any(p => p.Id == vrlPolicyId));
+                Assert.False(vrlModel.PolicyProduct.Any(p => p.PolicyId == vrlPolicyId));
+                Assert.False(vrlModel.PolicyProductGroup.Any(p => p.PolicyId == vrlPolicyId));
+                Assert.False(vrlModel.PolicyCustomer.Any(p => p.PolicyId == vrlPolicyId));
+            }
+        }
+    }
+}
