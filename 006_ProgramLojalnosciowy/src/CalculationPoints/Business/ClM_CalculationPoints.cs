@@ -57,6 +57,18 @@ namespace ProgramLojalnosciowy.CalculationPoints.Business
             return vrcModel.GetCustomerPointList(vrpCustomerId , vrpWorkerId);
         }
 
+        /// <summary>
+        /// Only stages the insert of a new balance row; nothing reaches the database until Save.
+        /// </summary>
+        public void AddCustomerPoint(ClE_CustomerPoint vrpCustomerPoint)
+        {
+            vrcModel.CustomerPoint.Add(vrpCustomerPoint);
+        }
+        public ClE_CardOwnerData GetCardOwnerData(string vrpCardNumber)
+        {
+            return vrcModel.CardOwnerDataGet(vrpCardNumber).FirstOrDefault();
+        }
+
         public IEnumerable<zzs_loy_GetDocumentType_Result> GetDocumentType(int vrpDocumentId)
         {
             return vrcModel.zzs_loy_GetDocumentType(vrpDocumentId);

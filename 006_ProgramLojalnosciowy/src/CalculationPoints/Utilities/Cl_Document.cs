@@ -141,7 +141,8 @@ namespace ProgramLojalnosciowy.CalculationPoints.Utilities
         {
             get
             {
-                return Convert.ToInt32(InsertDocument.KategoriaId);
+                // A document without a category holds DBNull, which the setter writes for 0.
+                return Convert.IsDBNull(InsertDocument.KategoriaId) ? 0 : Convert.ToInt32(InsertDocument.KategoriaId);
             }
             set
             {
