@@ -51,6 +51,7 @@ namespace DevExpress.XtraGrid
                     Name = c.Name ?? c.FieldName, DataPropertyName = c.FieldName, HeaderText = c.Caption ?? c.FieldName, Width = Math.Max(5, c.Width),
                 });
             Grid.ReadOnly = !view.OptionsBehavior.Editable;
+            Grid.MultiSelect = view.OptionsSelection.MultiSelect;
             Grid.StandardTab = view.OptionsBehavior.FocusLeaveOnTab;
             Grid.DataSource = dataSource;
         }
@@ -63,6 +64,8 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridView : Component, ISupportInitialize
     {
         internal GridControl Grid;
+
+        public GridView() { OptionsSelection.Changed = () => Grid?.Bind(); }
 
         public GridControl GridControl
         {
@@ -94,6 +97,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public object GetFocusedRow() => Grid?.Grid.CurrentRow?.DataBoundItem;
+
+        /// <summary>Handles (indexes) of the selected rows, in order.</summary>
+        public int[] GetSelectedRows() => Grid?.Grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i).ToArray() ?? new int[0];
+        public object GetRow(int rowHandle) => Grid != null && rowHandle >= 0 && rowHandle < Grid.Grid.Rows.Count ? Grid.Grid.Rows[rowHandle].DataBoundItem : null;
+        public void SelectRow(int rowHandle) { if (GetRow(rowHandle) != null) Grid.Grid.Rows[rowHandle].Selected = true; }
+        public void ClearSelection() => Grid?.Grid.ClearSelection();
 
         public void BeginInit() { }
         public void EndInit() => Grid?.Bind();
@@ -135,6 +144,10 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridOptionsSelection
     {
         public bool EnableAppearanceFocusedCell { get; set; } = true;
+        internal System.Action Changed;
+        bool multiSelect;
+        /// <summary>Several rows can be selected (Ctrl/Shift + click).</summary>
+        public bool MultiSelect { get => multiSelect; set { multiSelect = value; Changed?.Invoke(); } }
     }
 
     public class GridOptionsView

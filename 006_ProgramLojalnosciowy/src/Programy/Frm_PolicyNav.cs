@@ -3,9 +3,9 @@ using System.Windows.Forms;
 using elmeTia.Controls.BaseForms.View;
 using ProgramLojalnosciowy.Programy.Interface;
 using ProgramLojalnosciowy.Programy.View;
+using ProgramLojalnosciowy.Programy.Presenter;
 using elmeTia.Controls.BaseForms.Presenter;
 using ProgramLojalnosciowyModel.UnitOfWork;
-using ProgramLojalnosciowy.LoyalityCard.Presenter;
 
 namespace ProgramLojalnosciowy.Programy
 {
@@ -38,7 +38,7 @@ namespace ProgramLojalnosciowy.Programy
         /// </summary>
         protected override ClP_BaseForm CreatePresenter()
         {
-            return new ProgramLojalnosciowy.Programy.Presenter.ClP_PolicyNavFrm(this,vrcUnitOfWork);
+            return new ProgramLojalnosciowy.Programy.Presenter.ClP_Policy(this,vrcUnitOfWork);
         }
 
         protected override bool OnSaving()
@@ -97,13 +97,8 @@ namespace ProgramLojalnosciowy.Programy
                 Text = "Podgląd polityki";
             }
 
-            // A policy tied to a selected product cannot also be limited to customers. Clearing
-            // the box here means Save writes no customer relation.
-            if (vruPolicy.SelectedProduct)
-            {
-                vruAdditionalProductCriterial.IsSelected = false;
-                vruAdditionalProductCriterial.Enabled = false;
-            }
+            // Kontrahenci polityki z powiązań, które zapisuje Save.
+            vruAdditionalProductCriterial.LoadSelectedCustomers(PolicyId);
         }
 
         private void btnZapisz_Click(object sender, EventArgs e)
@@ -194,9 +189,9 @@ namespace ProgramLojalnosciowy.Programy
         /// Hides the base presenter with the typed one. This is null if CreatePresenter returns
         /// another type.
         /// </summary>
-        private new ProgramLojalnosciowy.Programy.Presenter.ClP_PolicyNavFrm vrcPresenter
+        private new ProgramLojalnosciowy.Programy.Presenter.ClP_Policy vrcPresenter
         {
-            get { return base.vrcPresenter as ProgramLojalnosciowy.Programy.Presenter.ClP_PolicyNavFrm; }
+            get { return base.vrcPresenter as ProgramLojalnosciowy.Programy.Presenter.ClP_Policy; }
         }
         #endregion   
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using ProgramLojalnosciowy.Programy.Model;
 using ProgramLojalnosciowy.Programy.Presenter;
 using ProgramLojalnosciowy.Programy.View;
 

@@ -62,6 +62,10 @@ begin
 end $$;
 
 -- products and product groups for policies; lists are comma-separated ids, '' = no filter; type = product kind flags (0 = any)
+-- loy_ExcludeProductsAndGroupsSelectedOnOtherPolicy as the settings save it: the latest stored value, else the default
+create function zzs_loy_excludeotherpolicies() returns boolean language sql stable as $$
+  select coalesce((select lower(coalesce(v.pv_value, p.par_defaultvalue)) = 'true' from par_parameter p left join par_parametervalue v on v.pv_par_id = p.par_id
+    where p.par_name = 'loy_ExcludeProductsAndGroupsSelectedOnOtherPolicy' order by coalesce(v.pv_dateupd, v.pv_dateins) desc nulls last limit 1), false) $$;
 create function getproductgroupid(pr_id int) returns int language sql stable as $$
   select coalesce((select t.tw_idgrupa from tw__towar t where t.tw_id = $1), 0) $$;
 create function getproductselectlist(programid int, policyid int, type int, groupides text, attributeides text)
@@ -70,9 +74,18 @@ returns table (id int, symbol text, name text, groupid int, groupname text) lang
   where not t.tw_usuniety and not t.tw_zablokowany and (coalesce($3, 0) = 0 or t.tw_rodzaj & $3 <> 0)
     and (coalesce($4, '') = '' or t.tw_idgrupa = any (string_to_array($4, ',')::int[]))
     and (coalesce($5, '') = '' or exists (select 1 from tw_cechatw c where c.cht_idtowar = t.tw_id and c.cht_idcecha = any (string_to_array($5, ',')::int[])))
+    and not (zzs_loy_excludeotherpolicies() and exists (select 1 from zzs_loy_policyproduct pp join zzs_loy_policy po on po.po_id = pp.pop_po_id
+      where po.po_prl_id = $1 and po.po_id <> coalesce($2, 0) and pp.pop_obtyp = 1 and pp.pop_ob_id = t.tw_id))
   order by t.tw_symbol $$;
 create function getpolicyproductlist(policyid int, productides text) returns table (id int, symbol text, name text, groupid int, groupname text) language sql stable as $$
   select t.tw_id, t.tw_symbol, t.tw_nazwa, coalesce(t.tw_idgrupa, 0), g.grt_nazwa from tw__towar t left join sl_grupatw g on g.grt_id = t.tw_idgrupa
   where t.tw_id = any (string_to_array(nullif($2, ''), ',')::int[]) order by t.tw_symbol $$;
 create function getproductgroupselectlist(programid int, policyid int) returns table (id int, name text) language sql stable as $$
-  select g.grt_id, g.grt_nazwa from sl_grupatw g order by g.grt_nazwa $$;
+  select g.grt_id, g.grt_nazwa from sl_grupatw g
+  where not (zzs_loy_excludeotherpolicies() and exists (select 1 from zzs_loy_policyproductgroup pg join zzs_loy_policy po on po.po_id = pg.popg_po_id
+    where po.po_prl_id = $1 and po.po_id <> coalesce($2, 0) and pg.popg_pg_id = g.grt_id))
+  order by g.grt_nazwa $$;
+-- the host's customers to choose for a policy (the policy dialog's customers criterion)
+create function zzs_loy_customerlist() returns table (id int, name text) language sql stable as $$
+  select k.kh_id, coalesce(a.adr_nazwa, k.kh_symbol) from kh__kontrahent k left join adr__ewid a on a.adr_idobiektu = k.kh_id and a.adr_typadresu = 1
+  order by 2 $$;

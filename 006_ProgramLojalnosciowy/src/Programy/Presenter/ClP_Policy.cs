@@ -14,7 +14,7 @@ namespace ProgramLojalnosciowy.Programy.Presenter
     {
         private I_UnitOfWork vrcUnitOfWork;
 
-        public ClP_Policy(I_Policy vrpPolicy, I_UnitOfWork vrpUnitOfWork) : base(vrpPolicy)
+        public ClP_Policy(I_PolicyNavFrm vrpPolicy, I_UnitOfWork vrpUnitOfWork) : base(vrpPolicy)
         {
             vrcUnitOfWork = vrpUnitOfWork;
         }
@@ -76,11 +76,11 @@ namespace ProgramLojalnosciowy.Programy.Presenter
             return Cl_Common.Common;
         }
 
-        private I_Policy View
+        private I_PolicyNavFrm View
         {
             get
             {
-                return vrcView as I_Policy;
+                return vrcView as I_PolicyNavFrm;
             }
         }
 
@@ -108,6 +108,8 @@ namespace ProgramLojalnosciowy.Programy.Presenter
             // stored data.
             vrcUnitOfWork.Commit();
             base.Save();
+            // Okno zapisuje powiązania z kontrahentami, gdy polityka jest już w bazie.
+            View.Save();
         }
 
         public override void RewriteValuesFromEntityToControls()

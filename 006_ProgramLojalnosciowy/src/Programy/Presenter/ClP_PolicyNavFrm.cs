@@ -15,7 +15,7 @@ namespace ProgramLojalnosciowy.Programy.Presenter
     /// unit of work and copies it to and from the view; customer links can also be written through
     /// short-lived Cl_Model contexts.
     /// </summary>
-    public class ClP_PolicyNavFrm : ClP_EntityBaseFormGeneric<ClE_Politic>
+    public class ClP_PolicyNavFrm : ClP_EntityBaseFormGeneric<ClE_Policy>
     {
         ProgramLojalnosciowy.Programy.Interface.I_PolicyNavFrm View => vrcView as ProgramLojalnosciowy.Programy.Interface.I_PolicyNavFrm;
 
@@ -90,7 +90,7 @@ namespace ProgramLojalnosciowy.Programy.Presenter
             }
             else
             {
-                Entity = new ClE_Politic()
+                Entity = new ClE_Policy()
                 {
                     ProgramId = View.ProgramId
                 };

@@ -69,6 +69,11 @@ namespace ProgramLojalnosciowy.Programy.View
         public int GrupaTw { set => vrcGrupaId = value; }
 
         /// <summary>
+        /// Grupa towarów polityki zapisana w samej polityce (GrupaTw).
+        /// </summary>
+        public int GroupId { get => vrcGrupaId; }
+
+        /// <summary>
         /// Convert.ToBoolean returns true for any non-zero index, so index 1 reads as true and
         /// index 0 as false.
         /// </summary>
@@ -96,6 +101,11 @@ namespace ProgramLojalnosciowy.Programy.View
         public int PolitykaId { get => vrcPolitykaId; set { vrcPolitykaId = value; frintProductGroups.PolicyId = value; } }
 
         public bool SaveExecute { get; private set; }
+
+        /// <summary>
+        /// Kontrolki przeszły kontrolę od ostatniego zapisu.
+        /// </summary>
+        private bool vrcValidated;
 
         public int Action { get => vrcCzynnosc; set => vrcCzynnosc = value; }
 
@@ -198,10 +208,9 @@ namespace ProgramLojalnosciowy.Programy.View
             // the designer defaults in place.
             switch (vrcTyp)
             {
-                // towary
+                // towary (polityka może mieć też grupy towarów, które zapisuje prezenter okna)
                 case 0:
                     btnProduct.Enabled = true;
-                    frintProductGroups.Enabled = false;
 
                     frbitPrzeliczajPo.Properties.ReadOnly = false;
                     frbitOgraniczPo.Properties.ReadOnly = false;
@@ -350,10 +359,20 @@ namespace ProgramLojalnosciowy.Programy.View
                 // if they decline, the method returns false.
                 if (!epvKontrola.HasErrorsOfType(ErrorType.Warning) || vrcBlad == 0 || Cl_Common.Messages.Question("Czy chcesz kontynuować mimo ostrzeżeń?"))
                 {
-                    return true;
+                    return vrcValidated = true;
                 }
             }
             return false;
+        }
+
+        /// <summary>
+        /// Zapis polityki: SaveExecute mówi, czy kontrolki przeszły kontrolę. W Frm_PolicyNav sprawdza je już OnSaving
+        /// i politykę zapisuje prezenter okna, więc kontrola nie jest powtarzana (ani pytanie o ostrzeżenia).
+        /// </summary>
+        public void Save()
+        {
+            SaveExecute = vrcValidated || ValidateControls();
+            vrcValidated = false;
         }
 
         /// <summary>

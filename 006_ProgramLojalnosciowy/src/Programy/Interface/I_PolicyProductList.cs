@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+using elmeTia.Controls.BaseForms.Interface;
+using ProgramLojalnosciowyModel;
+
+namespace ProgramLojalnosciowy.Programy.Interface
+{
+    /// <summary>
+    /// Lista towarów polityki (tylko do odczytu).
+    /// </summary>
+    public interface I_PolicyProductList : I_BaseList<ClE_ProductSelect>
+    {
+        int PolicyId { get; }
+        IEnumerable<int> SelectedProdutIds { get; }
+    }
+}

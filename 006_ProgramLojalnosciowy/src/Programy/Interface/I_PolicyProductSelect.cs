@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+using elmeTia.Controls.BaseForms.Interface;
+using ProgramLojalnosciowyModel;
+
+namespace ProgramLojalnosciowy.Programy.Interface
+{
+    /// <summary>
+    /// Okno wyboru towarów polityki: towary polityki, a po filtrowaniu towary wg rodzaju, cech i kategorii.
+    /// </summary>
+    public interface I_PolicyProductSelect : I_BaseForm
+    {
+        ICollection<ClE_ProductSelect> DataSource { set; }
+        int ProgramId { get; }
+        int PolicyId { get; }
+        IEnumerable<int> SelectedProdutIds { get; }
+        int Type { get; }
+        IEnumerable<int> AttributeIds { get; }
+        IEnumerable<int> GroupIds { get; }
+    }
+}

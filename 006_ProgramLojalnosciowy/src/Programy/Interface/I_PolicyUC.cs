@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using ProgramLojalnosciowyModel;
+
+namespace ProgramLojalnosciowy.Programy.Interface
+{
+    /// <summary>
+    /// Widok kontrolki polityki (UC_Policy).
+    /// </summary>
+    public interface I_PolicyUC
+    {
+        int PolitykaId { get; }
+        int ProgramId { get; }
+        IEnumerable<ClE_PolicyProduct> PolicyProducts { get; set; }
+        string SelectedProductName { set; }
+    }
+}

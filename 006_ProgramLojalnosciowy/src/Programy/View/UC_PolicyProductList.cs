@@ -1,0 +1,67 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using elmeTia.Controls.BaseForms.Presenter;
+using elmeTia.Controls.BaseForms.View;
+using ProgramLojalnosciowy.Programy.Interface;
+using ProgramLojalnosciowy.Programy.Presenter;
+using ProgramLojalnosciowyModel;
+
+namespace ProgramLojalnosciowy.Programy.View
+{
+    /// <summary>
+    /// Siatka towarów polityki. Z LoadDataSource sama pobiera towary polityki (ClP_PolicyProductList), bez niego
+    /// wiersze podaje okno wyboru (ClP_PolicyProductSelectList). Można zaznaczyć wiele wierszy.
+    /// </summary>
+    public class UC_PolicyProductList : UC_FilterableBaseList, I_PolicyProductList
+    {
+        public UC_PolicyProductList()
+        {
+            FullGrid = true;
+            grvGridView.OptionsBehavior.Editable = false;
+            grvGridView.OptionsSelection.MultiSelect = true;
+        }
+
+        protected override ClP_BaseList CreatePresenter()
+        {
+            return LoadDataSource ? (ClP_BaseList)new ClP_PolicyProductList(this) : new ClP_PolicyProductSelectList(this);
+        }
+
+        /// <summary>
+        /// Zaznaczone wiersze.
+        /// </summary>
+        public IEnumerable<ClE_ProductSelect> SelectedRows
+        {
+            get { return grvGridView.GetSelectedRows().Select(h => (ClE_ProductSelect)grvGridView.GetRow(h)).ToList(); }
+        }
+
+        /// <summary>
+        /// Zaznacza tylko wiersze towarów o podanych identyfikatorach.
+        /// </summary>
+        public void SelectRows(IEnumerable<int> vrpIds)
+        {
+            grvGridView.ClearSelection();
+            List<ClE_ProductSelect> vrlRows = DataSource.ToList();
+            for (int vrlHandle = 0; vrlHandle < vrlRows.Count; vrlHandle++)
+            {
+                if (vrpIds.Contains(vrlRows[vrlHandle].Id))
+                {
+                    grvGridView.SelectRow(vrlHandle);
+                }
+            }
+        }
+
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public ICollection<ClE_ProductSelect> DataSource
+        {
+            get { return GetDataSource<ClE_ProductSelect>(); }
+            set { SetDataSource(value); }
+        }
+
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public int PolicyId { get; set; }
+
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public IEnumerable<int> SelectedProdutIds { get; set; }
+    }
+}
