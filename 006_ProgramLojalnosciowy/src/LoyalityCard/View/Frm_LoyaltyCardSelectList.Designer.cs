@@ -1,0 +1,104 @@
+namespace ProgramLojalnosciowy.LoyalityCard.View
+{
+	partial class Frm_LoyaltyCardSelectList
+	{
+		/// <summary>
+		/// Required designer variable.
+		/// </summary>
+		private System.ComponentModel.IContainer components = null;
+		private DevExpress.XtraGrid.GridControl grcCards;
+		private DevExpress.XtraGrid.Views.Grid.GridView grvCards;
+		private DevExpress.XtraGrid.Columns.GridColumn colNumber;
+		private DevExpress.XtraGrid.Columns.GridColumn colName;
+
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		#region Windows Form Designer generated code
+
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.grcCards = new DevExpress.XtraGrid.GridControl();
+			this.grvCards = new DevExpress.XtraGrid.Views.Grid.GridView();
+			this.colNumber = new DevExpress.XtraGrid.Columns.GridColumn();
+			this.colName = new DevExpress.XtraGrid.Columns.GridColumn();
+			((System.ComponentModel.ISupportInitialize)(this.grcCards)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.grvCards)).BeginInit();
+			this.SuspendLayout();
+			// 
+			// btnSave
+			// 
+			this.btnSave.Location = new System.Drawing.Point(241, 260);
+			// 
+			// btnCancel
+			// 
+			this.btnCancel.Location = new System.Drawing.Point(322, 260);
+			// 
+			// grcCards
+			// 
+			this.grcCards.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+			| System.Windows.Forms.AnchorStyles.Left) 
+			| System.Windows.Forms.AnchorStyles.Right)));
+			this.grcCards.Location = new System.Drawing.Point(8, 8);
+			this.grcCards.MainView = this.grvCards;
+			this.grcCards.Name = "grcCards";
+			this.grcCards.Size = new System.Drawing.Size(388, 244);
+			this.grcCards.TabIndex = 0;
+			// 
+			// grvCards
+			// 
+			this.grvCards.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+			this.colNumber,
+			this.colName});
+			this.grvCards.GridControl = this.grcCards;
+			this.grvCards.OptionsBehavior.Editable = false;
+			// 
+			// colNumber
+			// 
+			this.colNumber.Caption = "Numer";
+			this.colNumber.FieldName = "Number";
+			this.colNumber.Name = "colNumber";
+			this.colNumber.Visible = true;
+			this.colNumber.VisibleIndex = 0;
+			this.colNumber.Width = 150;
+			// 
+			// colName
+			// 
+			this.colName.Caption = "Nazwa";
+			this.colName.FieldName = "Name";
+			this.colName.Name = "colName";
+			this.colName.Visible = true;
+			this.colName.VisibleIndex = 1;
+			this.colName.Width = 200;
+			// 
+			// Frm_LoyaltyCardSelectList
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.ClientSize = new System.Drawing.Size(404, 290);
+			this.Controls.Add(this.grcCards);
+			this.Name = "Frm_LoyaltyCardSelectList";
+			this.Text = "Wybór karty lojalnościowej";
+			((System.ComponentModel.ISupportInitialize)(this.grcCards)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.grvCards)).EndInit();
+			this.ResumeLayout(false);
+
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,45 @@
+using System;
+using System.Linq;
+using elmeTia.Controls.BaseForms.Utilities;
+using elmeTia.Controls.BaseForms.View;
+using ProgramLojalnosciowyModel;
+using ProgramLojalnosciowyModel.UnitOfWork;
+
+namespace ProgramLojalnosciowy.LoyalityCard.View
+{
+    /// <summary>
+    /// Wybór jednej z aktywnych kart kontrahenta CustomerId (jego i jego pracowników).
+    /// </summary>
+    public partial class Frm_LoyaltyCardSelectList : Frm_EntityBaseForm
+    {
+        public Frm_LoyaltyCardSelectList()
+        {
+            InitializeComponent();
+            ChangeButtonsMode(E_ButtonsMode.ChooseAndCancel);
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            if (!DesignMode)
+            {
+                using (I_UnitOfWork vrlUnitOfWork = new Cl_UnitOfWork())
+                {
+                    grcCards.DataSource = vrlUnitOfWork.GetCardByCustomerList(CustomerId).Where(c => c.Active).ToList();
+                }
+            }
+        }
+
+        protected override bool OnSaving()
+        {
+            return SelectedCard != null;
+        }
+
+        public int CustomerId { get; set; }
+
+        public ClE_Card SelectedCard
+        {
+            get { return grvCards.GetFocusedRow() as ClE_Card; }
+        }
+    }
+}

@@ -1,0 +1,66 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using elmeTia.Controls.BaseForms.Interface;
+using elmeTia.Controls.BaseForms.Presenter;
+using elmeTia.Controls.BaseForms.View;
+using ProgramLojalnosciowy.LoyalityCard.Presenter;
+using ProgramLojalnosciowyModel;
+
+namespace ProgramLojalnosciowy.LoyalityCard.View
+{
+    /// <summary>
+    /// Lista kart lojalnościowych; Dodaj, Edytuj i Usuń uruchamiają prezenter, Aktywuj/Dezaktywuj
+    /// zmienia stan zaznaczonej karty. Zaznaczony wiersz (ClE_CardList) daje GetCurrentObject().
+    /// </summary>
+    public partial class UC_LoyalityCardList : UC_FilterableBaseList, I_BaseList<ClE_CardList>
+    {
+        public UC_LoyalityCardList()
+        {
+            InitializeComponent();
+        }
+
+        protected override ClP_BaseList CreatePresenter()
+        {
+            return new ClP_LoyalityCardList(this);
+        }
+
+        /// <summary>
+        /// Przycisk Aktywuj/Dezaktywuj stoi za przyciskiem Usuń.
+        /// </summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            if (btnActivate != null)
+            {
+                btnActivate.Location = new Point(btnRemove.Right + 6, btnRemove.Top);
+                btnActivate.Visible = btnRemove.Visible;
+            }
+        }
+
+        private void btnActivate_Click(object sender, System.EventArgs e)
+        {
+            Presenter.ActivateCard();
+        }
+
+        public ICollection<ClE_CardList> DataSource
+        {
+            get { return this.DesignMode ? null : GetDataSource<ClE_CardList>(); }
+            set
+            {
+                if (value != null)
+                {
+                    SetDataSource(value);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Prezenter listy (przenoszenie punktów w panelu kontrahentów).
+        /// </summary>
+        internal ClP_LoyalityCardList Presenter
+        {
+            get { return PresenterBase as ClP_LoyalityCardList; }
+        }
+    }
+}

@@ -1,0 +1,4 @@
+using System.Runtime.CompilerServices;
+
+// The tests reach the add-on's internal presenters.
+[assembly: InternalsVisibleTo("ProgramLojalnosciowy.Tests")]
