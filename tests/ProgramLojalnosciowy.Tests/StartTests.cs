@@ -1,6 +1,10 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using elmeTia.Dictionary.ExtendedOwnField.Entity;
 using elmeTia.Controls.ModulesFormManager.ModulesForm.Interface;
 using elmeTia.Controls.ModulesFormManager.ModulesLoader.Loader.DirectoryModulesLoader;
 using galreVio;
@@ -51,6 +55,30 @@ namespace ProgramLojalnosciowy.Tests
 			Cl_Parameter vrlAfter = new Cl_Parameter();
 			Assert.Equal(vrlServiceUsers, vrlAfter.ServiceUserIdes);
 			Assert.Equal(vrlRewriteOwner, vrlAfter.RewriteCardOwnerOnDocument);
+		}
+
+		[Fact]
+		public void Settings_OfferTheHostOwnFieldsOfTheDocumentKindByName_AndSaveTheChosenId()
+		{
+			// A host own field of collective sales invoices (pwp_TypObiektu 3).
+			string vrlName = "Karta " + Guid.NewGuid().ToString("N").Substring(0, 8);
+			using (SqlCommand vrlCommand = new SqlCommand("INSERT INTO pw_Pole (pwp_TypObiektu, pwp_Pole, pwp_Nazwa) VALUES (3, 'pwd_Tekst03', @Name)", elmeTia.Utilities.Cl_Connection.Connection))
+			{
+				vrlCommand.Parameters.AddWithValue("@Name", vrlName);
+				vrlCommand.ExecuteNonQuery();
+			}
+			int vrlId;
+			using (Frm_Settings vrlForm = new Frm_Settings(Cl_Common.Common, Enumerable.Empty<Cl_FoundModule<I_MainProgram>>()))
+			{
+				LookUpEdit vrlEditor = (LookUpEdit)vrlForm.Controls.Find(Cl_ParameterName.cnsSalesInvoiceCollectedOwnField, true)[0];
+				List<ClE_ExtendedOwnField> vrlFields = (List<ClE_ExtendedOwnField>)vrlEditor.Properties.DataSource;
+				Assert.DoesNotContain(vrlFields, f => f.Name == "Uwagi lojalnościowe");
+				vrlId = vrlFields.Single(f => f.Name == vrlName).Id;
+				vrlEditor.EditValue = vrlId;
+				vrlForm.DialogResult = DialogResult.OK;
+				vrlForm.Bind();
+			}
+			Assert.Equal(vrlId.ToString(), new Cl_Parameter().SalesInvoiceCollectedOwnField);
 		}
 
 		[Fact]

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using elmeTia.Dictionary.ExtendedOwnField.Entity;
 using elmeTia.Dictionary.ExtendedOwnField.Utilities;
@@ -29,6 +30,26 @@ namespace elmeTia.Dictionary.ExtendedOwnField.Manager
                     return new ClE_ExtendedOwnField { Id = vrlReader.GetInt32(0), FieldName = vrlReader.GetString(1), Name = vrlReader.GetString(2) };
                 }
             }
+        }
+
+        /// <summary>
+        /// The fields defined for this object type, by name.
+        /// </summary>
+        public List<ClE_ExtendedOwnField> ExtendedFieldList(E_ExtendedOwnFieldObjectType vrpObjectType)
+        {
+            List<ClE_ExtendedOwnField> vrlFields = new List<ClE_ExtendedOwnField>();
+            using (SqlCommand vrlCommand = new SqlCommand("SELECT pwp_Id, pwp_Pole, pwp_Nazwa FROM pw_Pole WHERE pwp_TypObiektu = @ObjectType ORDER BY pwp_Nazwa", Cl_Connection.Connection))
+            {
+                vrlCommand.Parameters.AddWithValue("@ObjectType", (int)vrpObjectType);
+                using (SqlDataReader vrlReader = vrlCommand.ExecuteReader())
+                {
+                    while (vrlReader.Read())
+                    {
+                        vrlFields.Add(new ClE_ExtendedOwnField { Id = vrlReader.GetInt32(0), FieldName = vrlReader.GetString(1), Name = vrlReader.GetString(2) });
+                    }
+                }
+            }
+            return vrlFields;
         }
     }
 }
