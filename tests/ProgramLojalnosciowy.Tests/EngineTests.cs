@@ -153,6 +153,8 @@ namespace ProgramLojalnosciowy.Tests
             // 12 of the 20 pieces come back: -30 zł net.
             int vrlReturn = NewDocument(6, 4, null, vrlSale, new[] { 1m, 12m, 2.5m });
             Score(vrlSale, vrlCard, vrlProgram.Id);
+            // Returns carry the card in their own field (Host.sql: own field 2), as a set-up program has it.
+            Cl_Common.Parameter[Cl_ParameterName.cnsSalesReturnOwnField] = 2;
 
             Cl_Common.Parameter[Cl_ParameterName.cnsCalculatePointForReturn] = false;
             Score(vrlReturn, vrlCard, vrlProgram.Id);
