@@ -6,6 +6,11 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using elmeTia.Controls.ModulesFormManager.BasePanel.Utilities;
+using elmeTia.Utilities;
+using galreVio;
+using galreVio.Parameters;
+using ProgramLojalnosciowy.CalculationPoints;
+using ProgramLojalnosciowy.CalculationPoints.Utilities;
 using ProgramLojalnosciowy.Programy;
 using ProgramLojalnosciowy.Programy.View;
 using ProgramLojalnosciowyMain.Menu;
@@ -241,6 +246,47 @@ namespace ProgramLojalnosciowy.Tests
                 Assert.False(vrlModel.PolicyProductGroup.Any(p => p.PolicyId == vrlPolicyId));
                 Assert.False(vrlModel.PolicyCustomer.Any(p => p.PolicyId == vrlPolicyId));
             }
+        }
+
+        [Fact]
+        public void Panel_AfterPolicyIsEdited_RecalculatesProgramPointsOverScoredDemoDocument()
+        {
+            // FS 1/2024 (demo document 1, customer 1) carries card K0001 in own field 1; 24 pieces of product 1.
+            Cl_Common.Parameter[Cl_ParameterName.cnsSalesInvoiceOwnField] = 1;
+            ClE_Card vrlCard;
+            ClE_Program vrlProgram = new ClE_Program { Name = "Program " + Guid.NewGuid().ToString("N"), State = 1, PoolId = 1 };
+            ClE_Policy vrlPolicy = new ClE_Policy { CalculateType = true, PriceType = false, Value = 2m, Points = 1, SumPositions = true };
+            vrlPolicy.Products.Add(new ClE_PolicyProduct { ObjectId = 1, ObjectType = 1 });
+            vrlProgram.PolicyList.Add(vrlPolicy);
+            using (Cl_Model vrlModel = new Cl_Model())
+            {
+                vrlCard = vrlModel.Card.FirstOrDefault(c => c.Number == "K0001")
+                    ?? vrlModel.Card.Add(new ClE_Card { Number = "K0001", Name = "Karta demo", IssueDate = DateTime.Today, ObjectId = 1, ObjectType = 1, Active = true });
+                vrlModel.Program.Add(vrlProgram);
+                vrlModel.SaveChanges();
+            }
+            using (Cl_Document vrlDocument = new Cl_Document(Cl_ProgramProperties.vrsNavireo.SuDokumentyManager.WczytajDokument(1)))
+            {
+                vrlDocument.LoadPositions();
+                using (Cl_CalculationPoints vrlEngine = new Cl_CalculationPoints(vrlDocument, true, vrlCard, vrlCard, true))
+                    vrlEngine.Calculate(true, vrlProgram.Id, true);
+            }
+            Func<int?> vrlPoints = () =>
+            {
+                using (Cl_Model vrlModel = new Cl_Model())
+                    return vrlModel.ProgramPoint.Single(p => p.DocumentId == 1 && p.ProgramId == vrlProgram.Id).Points;
+            };
+            Assert.Equal(12, vrlPoints());
+            OpenPanel();
+            FocusProgram(vrlProgram.Id);
+
+            // The policy now gives 2 points a 2 pieces (saved despite its zero threshold); the recalculation is accepted.
+            Run(vrcPanel.EditPolitics, vrlForm =>
+            {
+                Find<BaseEdit>(vrlForm, "frintLiczbaPunktow").EditValue = 2m;
+                Click(vrlForm, "btnSave");
+            }, DialogResult.Yes, DialogResult.Yes);
+            Assert.Equal(24, vrlPoints());
         }
     }
 }
