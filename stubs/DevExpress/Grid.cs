@@ -108,19 +108,15 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void SelectRow(int rowHandle) { if (GetRow(rowHandle) != null) Grid.Grid.Rows[rowHandle].Selected = true; }
         public void ClearSelection() => Grid?.Grid.ClearSelection();
 
-        /// <summary>Raised when another row (or none) gets the focus, also after the rows are rebound.</summary>
+        /// <summary>Raised when another row (or none) gets the focus; rebinding passes through none.</summary>
         public event DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler FocusedRowChanged;
         int focusedRow = int.MinValue;
-        object focusedObject;
 
         internal void OnFocusedRowChanged()
         {
-            int previous = focusedRow;
-            object row = GetFocusedRow();
-            if (previous == FocusedRowHandle && row == focusedObject) return;
+            if (focusedRow == FocusedRowHandle) return;
             focusedRow = FocusedRowHandle;
-            focusedObject = row;
-            FocusedRowChanged?.Invoke(this, new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs(previous, focusedRow));
+            FocusedRowChanged?.Invoke(this, new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs());
         }
 
         public void BeginInit() { }
@@ -180,17 +176,7 @@ namespace DevExpress.XtraGrid.Views.Base
 {
     public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
 
-    public class FocusedRowChangedEventArgs : EventArgs
-    {
-        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
-        {
-            PrevFocusedRowHandle = prevFocusedRowHandle;
-            FocusedRowHandle = focusedRowHandle;
-        }
-
-        public int PrevFocusedRowHandle { get; }
-        public int FocusedRowHandle { get; }
-    }
+    public class FocusedRowChangedEventArgs : EventArgs { }
 }
 
 namespace DevExpress.XtraGrid.Columns

@@ -126,18 +126,27 @@ namespace ProgramLojalnosciowy.Tests
         }
 
         /// <summary>
-        /// A saved program with one policy that has a product, a product group and a customer.
+        /// A policy with a product, a product group and a customer.
         /// </summary>
-        private static ClE_Program NewProgramWithPolicy()
+        private static ClE_Policy NewPolicy(int vrpPoints)
+        {
+            ClE_Policy vrlPolicy = new ClE_Policy { Value = 10m, Points = vrpPoints };
+            vrlPolicy.Products.Add(new ClE_PolicyProduct { ObjectId = 1, ObjectType = 1 });
+            vrlPolicy.ProductGroups.Add(new ClE_PolicyProductGroup { ProductGroupId = 2 });
+            vrlPolicy.Customers.Add(new ClE_PolicyCustomer { CustomerId = 1 });
+            return vrlPolicy;
+        }
+
+        /// <summary>
+        /// A saved active program in the basic pool with the policies given.
+        /// </summary>
+        private static ClE_Program NewProgram(params ClE_Policy[] vrpPolicies)
         {
             using (Cl_Model vrlModel = new Cl_Model())
             {
                 ClE_Program vrlProgram = new ClE_Program { Name = "Program " + Guid.NewGuid().ToString("N"), State = 1, PoolId = 1 };
-                ClE_Policy vrlPolicy = new ClE_Policy { Value = 10m, Points = 2 };
-                vrlPolicy.Products.Add(new ClE_PolicyProduct { ObjectId = 1, ObjectType = 1 });
-                vrlPolicy.ProductGroups.Add(new ClE_PolicyProductGroup { ProductGroupId = 2 });
-                vrlPolicy.Customers.Add(new ClE_PolicyCustomer { CustomerId = 1 });
-                vrlProgram.PolicyList.Add(vrlPolicy);
+                foreach (ClE_Policy vrlPolicy in vrpPolicies)
+                    vrlProgram.PolicyList.Add(vrlPolicy);
                 vrlModel.Program.Add(vrlProgram);
                 vrlModel.SaveChanges();
                 return vrlProgram;
@@ -202,10 +211,8 @@ namespace ProgramLojalnosciowy.Tests
             // Duplicate: a new program named as a copy, with the bonus and the policy with its children.
             using (Cl_Model vrlModel = new Cl_Model())
             {
-                ClE_Policy vrlPolicy = new ClE_Policy { ProgramId = vrlId, Value = 10m, Points = 3 };
-                vrlPolicy.Products.Add(new ClE_PolicyProduct { ObjectId = 1, ObjectType = 1 });
-                vrlPolicy.ProductGroups.Add(new ClE_PolicyProductGroup { ProductGroupId = 2 });
-                vrlPolicy.Customers.Add(new ClE_PolicyCustomer { CustomerId = 1 });
+                ClE_Policy vrlPolicy = NewPolicy(3);
+                vrlPolicy.ProgramId = vrlId;
                 vrlModel.Policy.Add(vrlPolicy);
                 vrlModel.SaveChanges();
             }
@@ -225,10 +232,8 @@ namespace ProgramLojalnosciowy.Tests
         [Fact]
         public void Panel_DeletesFocusedPolicyWithItsChildren_AndSaysWhenNoneIsFocused()
         {
-            ClE_Program vrlProgram = NewProgramWithPolicy();
-            ClE_Program vrlEmpty = NewProgramWithPolicy();
-            using (Cl_Model vrlModel = new Cl_Model())
-                vrlModel.zzs_loy_PolicyDelete(vrlEmpty.PolicyList.Single().Id);
+            ClE_Program vrlProgram = NewProgram(NewPolicy(2));
+            ClE_Program vrlEmpty = NewProgram();
             int vrlPolicyId = vrlProgram.PolicyList.Single().Id;
             OpenPanel();
 
@@ -254,15 +259,13 @@ namespace ProgramLojalnosciowy.Tests
             // FS 1/2024 (demo document 1, customer 1) carries card K0001 in own field 1; 24 pieces of product 1.
             Cl_Common.Parameter[Cl_ParameterName.cnsSalesInvoiceOwnField] = 1;
             ClE_Card vrlCard;
-            ClE_Program vrlProgram = new ClE_Program { Name = "Program " + Guid.NewGuid().ToString("N"), State = 1, PoolId = 1 };
             ClE_Policy vrlPolicy = new ClE_Policy { CalculateType = true, PriceType = false, Value = 2m, Points = 1, SumPositions = true };
             vrlPolicy.Products.Add(new ClE_PolicyProduct { ObjectId = 1, ObjectType = 1 });
-            vrlProgram.PolicyList.Add(vrlPolicy);
+            ClE_Program vrlProgram = NewProgram(vrlPolicy);
             using (Cl_Model vrlModel = new Cl_Model())
             {
                 vrlCard = vrlModel.Card.FirstOrDefault(c => c.Number == "K0001")
                     ?? vrlModel.Card.Add(new ClE_Card { Number = "K0001", Name = "Karta demo", IssueDate = DateTime.Today, ObjectId = 1, ObjectType = 1, Active = true });
-                vrlModel.Program.Add(vrlProgram);
                 vrlModel.SaveChanges();
             }
             using (Cl_Document vrlDocument = new Cl_Document(Cl_ProgramProperties.vrsNavireo.SuDokumentyManager.WczytajDokument(1)))

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Windows.Forms;
 using elmeTia.Controls.BaseForms.Presenter;
 using elmeTia.Controls.BaseForms.View;
 using ProgramLojalnosciowy.Administracja;
@@ -90,6 +89,8 @@ namespace ProgramLojalnosciowy.Programy.View
             vrpProgram.ConstraintType = (short)(calDocumentValue.Value > 0 ? 1 : 0);
         }
 
+        #endregion
+
         /// <summary>
         /// The delete button of an optional lookup clears it.
         /// </summary>
@@ -98,8 +99,6 @@ namespace ProgramLojalnosciowy.Programy.View
             if (e.Button.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Delete)
                 ((DevExpress.XtraEditors.BaseEdit)sender).EditValue = null;
         }
-
-        #endregion
 
         #region Bonusy kategorii
 
