@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using elmeTia.API.MainMenu;
+using ProgramLojalnosciowy.Kontrahent.View;
+using ProgramLojalnosciowy.Programy.View;
 
 namespace ProgramLojalnosciowyMain.Menu
 {
@@ -10,7 +12,8 @@ namespace ProgramLojalnosciowyMain.Menu
 	{
 		public IEnumerable<Cl_MenuEntry> CreateMenu()
 		{
-			yield break;
+			yield return new Cl_MenuEntry("Programy", () => new UC_Program());
+			yield return new Cl_MenuEntry("Kontrahenci", () => new UC_Customer());
 		}
 	}
 }

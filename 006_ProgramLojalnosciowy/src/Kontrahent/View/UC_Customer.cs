@@ -70,7 +70,7 @@ namespace ProgramLojalnosciowy.Kontrahent.View
             {
                 return;
             }
-            ClP_LoyalityCardList vrlCards = new ClP_LoyalityCardList(vruCardList);
+            ClP_LoyalityCardList vrlCards = vruCardList.Presenter;
             zzs_loy_GetDataCard_Result vrlDataCard = vrlCards.GetCastomerCard(vrlCard.CardId);
             try
             {
@@ -102,7 +102,7 @@ namespace ProgramLojalnosciowy.Kontrahent.View
                 {
                     if (vrlForm.ShowDialog() == DialogResult.OK)
                     {
-                        new ClP_LoyalityCardList(vruCardList).RefreshDataSource();
+                        vruCardList.Presenter.RefreshDataSource();
                     }
                 }
             }
