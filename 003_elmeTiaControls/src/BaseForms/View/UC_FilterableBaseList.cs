@@ -50,6 +50,11 @@ namespace elmeTia.Controls.BaseForms.View
 
 		protected void SetDataSource<T>(ICollection<T> vrpDataSource)
 		{
+			// Mono's grid throws when the focused row lies beyond the new rows; the first row is focused then.
+			if (vrpDataSource != null && MainBindingSource.Position >= vrpDataSource.Count)
+			{
+				MainBindingSource.Position = 0;
+			}
 			MainBindingSource.DataSource = vrpDataSource;
 		}
 

@@ -135,6 +135,8 @@ namespace ProgramLojalnosciowy.Kontrahent.View
             // Frm_CustomerPoints
             // 
             this.ClientSize = new System.Drawing.Size(504, 300);
+            this.btnSave.Location = new System.Drawing.Point(341, 270);
+            this.btnCancel.Location = new System.Drawing.Point(422, 270);
             this.Controls.Add(this.grcHistory);
             this.Controls.Add(this.cbeDescription);
             this.Controls.Add(this.lblDescription);

@@ -103,6 +103,8 @@ namespace ProgramLojalnosciowy.Kontrahent.View
             // Frm_Dziennik
             // 
             this.ClientSize = new System.Drawing.Size(640, 474);
+            this.btnSave.Location = new System.Drawing.Point(476, 444);
+            this.btnCancel.Location = new System.Drawing.Point(557, 444);
             this.Controls.Add(this.grcHistory);
             this.Controls.Add(this.vruSummary);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Sizable;

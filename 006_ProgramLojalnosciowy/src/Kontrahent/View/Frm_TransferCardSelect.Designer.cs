@@ -53,6 +53,9 @@ namespace ProgramLojalnosciowy.Kontrahent.View
             // 
             // Frm_TransferCardSelect
             // 
+            this.ClientSize = new System.Drawing.Size(404, 300);
+            this.btnSave.Location = new System.Drawing.Point(241, 270);
+            this.btnCancel.Location = new System.Drawing.Point(322, 270);
             this.Controls.Add(this.grcCards);
             this.Name = "Frm_TransferCardSelect";
             this.Text = "Przenieś punkty na kartę";

@@ -13,12 +13,17 @@ namespace ProgramLojalnosciowy.Kontrahent.View
             this.colPool = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colPoints = new DevExpress.XtraGrid.Columns.GridColumn();
             ((System.ComponentModel.ISupportInitialize)(this.grcGridControl)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.MainBindingSource)).BeginInit();
             this.SuspendLayout();
             // 
             // grvGridView
             // 
             this.grvGridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colPool, this.colPoints });
             this.grvGridView.OptionsBehavior.Editable = false;
+            // 
+            // MainBindingSource
+            // 
+            this.MainBindingSource.DataSource = typeof(ProgramLojalnosciowyModel.ClE_CustomerPointSummary);
             // 
             // colPool
             // 
@@ -43,6 +48,7 @@ namespace ProgramLojalnosciowy.Kontrahent.View
             this.FullGrid = true;
             this.Name = "UC_CustomerPointSummary";
             ((System.ComponentModel.ISupportInitialize)(this.grcGridControl)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.MainBindingSource)).EndInit();
             this.ResumeLayout(false);
         }
 
