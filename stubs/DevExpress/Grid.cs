@@ -27,7 +27,20 @@ namespace DevExpress.XtraGrid
 
         protected override Size DefaultSize => new Size(400, 200);
 
-        public object DataSource { get => dataSource; set { dataSource = value; Bind(); } }
+        public object DataSource
+        {
+            get => dataSource;
+            set
+            {
+                if (dataSource is BindingSource old) old.DataSourceChanged -= Rebind;
+                dataSource = value;
+                if (value is BindingSource source) source.DataSourceChanged += Rebind;
+                Bind();
+            }
+        }
+
+        /// <summary>A BindingSource given another list: the columns are built again for its rows.</summary>
+        void Rebind(object sender, EventArgs e) => Bind();
 
         public GridView MainView
         {

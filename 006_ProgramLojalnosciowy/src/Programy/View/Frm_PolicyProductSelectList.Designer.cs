@@ -38,6 +38,14 @@ namespace ProgramLojalnosciowy.Programy.View
             this.vruProducts = new ProgramLojalnosciowy.Programy.View.UC_PolicyProductList();
             this.SuspendLayout();
             // 
+            // btnSave
+            // 
+            this.btnSave.Location = new System.Drawing.Point(480, 428);
+            // 
+            // btnCancel
+            // 
+            this.btnCancel.Location = new System.Drawing.Point(561, 428);
+            // 
             // labelControl1
             // 
             this.labelControl1.Location = new System.Drawing.Point(8, 12);

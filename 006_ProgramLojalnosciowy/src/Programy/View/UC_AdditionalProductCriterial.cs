@@ -21,6 +21,7 @@ namespace ProgramLojalnosciowy.Programy.View
         public UC_AdditionalProductCriterial()
         {
             InitializeComponent();
+            vrcPresenter = new ClP_AdditionalProductCriterial(this);
         }
 
         private void UC_AdditionalProductCriterial_Load(object sender, EventArgs e)
@@ -28,7 +29,6 @@ namespace ProgramLojalnosciowy.Programy.View
             if (!Cl_Utilities.IsInDesignMode())
             {
                 // Kontrahenci zaznaczeni wcześniej (EditValue) zostają zaznaczeni po wczytaniu listy.
-                vrcPresenter = new ClP_AdditionalProductCriterial(this);
                 vrcPresenter.LoadCustomers();
             }
         }
@@ -38,7 +38,7 @@ namespace ProgramLojalnosciowy.Programy.View
         /// </summary>
         public void LoadSelectedCustomers(int vrpPolicyId)
         {
-            new ClP_AdditionalProductCriterial(this).LoadSelectedCustomers(vrpPolicyId);
+            vrcPresenter.LoadSelectedCustomers(vrpPolicyId);
         }
 
         private void frbitSelected_SelectedIndexChanged(object sender, EventArgs e)

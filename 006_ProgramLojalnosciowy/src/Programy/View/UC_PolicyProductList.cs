@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using DevExpress.XtraGrid.Columns;
 using elmeTia.Controls.BaseForms.Presenter;
 using elmeTia.Controls.BaseForms.View;
 using ProgramLojalnosciowy.Programy.Interface;
@@ -19,6 +20,12 @@ namespace ProgramLojalnosciowy.Programy.View
         {
             FullGrid = true;
             grvGridView.OptionsBehavior.Editable = false;
+            grvGridView.Columns.AddRange(new[]
+            {
+                new GridColumn { FieldName = "Symbol", Caption = "Symbol", Visible = true, VisibleIndex = 0, Width = 120 },
+                new GridColumn { FieldName = "Name", Caption = "Nazwa", Visible = true, VisibleIndex = 1, Width = 300 },
+                new GridColumn { FieldName = "GroupName", Caption = "Grupa", Visible = true, VisibleIndex = 2, Width = 150 },
+            });
             grvGridView.OptionsSelection.MultiSelect = true;
         }
 
