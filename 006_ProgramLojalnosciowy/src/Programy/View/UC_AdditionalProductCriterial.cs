@@ -43,7 +43,7 @@ namespace ProgramLojalnosciowy.Programy.View
 
         private void frbitSelected_SelectedIndexChanged(object sender, EventArgs e)
         {
-            frintCustomers.Enabled = IsSelected;
+            frintCustomers.Enabled = IsSelected && EnabledControl;
         }
 
         /// <summary>
@@ -52,7 +52,7 @@ namespace ProgramLojalnosciowy.Programy.View
         public bool IsSelected
         {
             get { return Convert.ToBoolean(frbitSelected.EditValue); }
-            set { frbitSelected.EditValue = value; frintCustomers.Enabled = value; }
+            set { frbitSelected.EditValue = value; }
         }
 
         /// <summary>

@@ -362,7 +362,7 @@ namespace ProgramLojalnosciowy.Programy.View
                     return vrcValidated = true;
                 }
             }
-            return false;
+            return vrcValidated = false;
         }
 
         /// <summary>
