@@ -23,7 +23,11 @@ namespace DevExpress.XtraGrid
         object dataSource;
         GridView mainView;
 
-        public GridControl() { Controls.Add(Grid); }
+        public GridControl()
+        {
+            Controls.Add(Grid);
+            Grid.CurrentCellChanged += (s, e) => mainView?.OnFocusedRowChanged();
+        }
 
         protected override Size DefaultSize => new Size(400, 200);
 
@@ -104,6 +108,17 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void SelectRow(int rowHandle) { if (GetRow(rowHandle) != null) Grid.Grid.Rows[rowHandle].Selected = true; }
         public void ClearSelection() => Grid?.Grid.ClearSelection();
 
+        /// <summary>Raised when another row (or none) gets the focus; rebinding passes through none.</summary>
+        public event DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler FocusedRowChanged;
+        int focusedRow = int.MinValue;
+
+        internal void OnFocusedRowChanged()
+        {
+            if (focusedRow == FocusedRowHandle) return;
+            focusedRow = FocusedRowHandle;
+            FocusedRowChanged?.Invoke(this, new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs());
+        }
+
         public void BeginInit() { }
         public void EndInit() => Grid?.Bind();
     }
@@ -155,6 +170,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowAutoFilterRow { get; set; }
         public bool ShowGroupPanel { get; set; } = true;
     }
+}
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
+
+    public class FocusedRowChangedEventArgs : EventArgs { }
 }
 
 namespace DevExpress.XtraGrid.Columns
