@@ -97,7 +97,7 @@ namespace ProgramLojalnosciowy.Programy
                 Text = "Podgląd polityki";
             }
 
-            // Kontrahenci polityki z powiązań, które zapisuje Save.
+            // The policy's customers from the links that Save writes.
             vruAdditionalProductCriterial.LoadSelectedCustomers(PolicyId);
         }
 

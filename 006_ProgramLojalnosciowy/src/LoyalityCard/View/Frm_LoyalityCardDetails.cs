@@ -11,8 +11,8 @@ using ProgramLojalnosciowyModel;
 namespace ProgramLojalnosciowy.LoyalityCard.View
 {
     /// <summary>
-    /// Edycja karty: numer (niepusty i wolny), nazwa, aktywność i właściciel, czyli kontrahent albo
-    /// wybrany pracownik kontrahenta (typ 7). Zapisz zapisuje kartę przez ClM_LoyalityCard.
+    /// Card editor: number (non-empty and free), name, active state and owner, i.e. the customer or
+    /// a chosen worker of the customer (type 7). Zapisz saves the card through ClM_LoyalityCard.
     /// </summary>
     public partial class Frm_LoyalityCardDetails : Frm_EntityBaseForm
     {
@@ -70,7 +70,7 @@ namespace ProgramLojalnosciowy.LoyalityCard.View
         }
 
         /// <summary>
-        /// Zmiana kontrahenta odpina pracownika.
+        /// Changing the customer detaches the worker.
         /// </summary>
         private void lueCustomer_EditValueChanged(object sender, EventArgs e)
         {
@@ -102,8 +102,8 @@ namespace ProgramLojalnosciowy.LoyalityCard.View
         }
 
         /// <summary>
-        /// Odrzuca pusty lub zajęty numer; zapisuje kartę, a kartę pracownika dopisuje do jego
-        /// kontrahenta (AddWorker).
+        /// Rejects an empty or taken number; saves the card, and adds a worker's card to the worker's
+        /// customer (AddWorker).
         /// </summary>
         protected override bool OnSaving()
         {

@@ -4,7 +4,7 @@ using elmeTia.Controls.BaseForms.View;
 namespace ProgramLojalnosciowy.LoyalityCard.View
 {
     /// <summary>
-    /// Wpisanie numeru karty lojalnościowej dla dokumentu.
+    /// Entry of the loyalty card number for a document.
     /// </summary>
     public partial class Frm_LoyalityCardNumber : Frm_EntityBaseForm
     {

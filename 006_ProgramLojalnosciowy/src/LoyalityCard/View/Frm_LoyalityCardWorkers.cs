@@ -9,7 +9,7 @@ using ProgramLojalnosciowy.LoyalityCard.Presenter;
 namespace ProgramLojalnosciowy.LoyalityCard.View
 {
     /// <summary>
-    /// Wybór pracownika kontrahenta na właściciela karty; po Wybierz jego Id jest w WorkerId.
+    /// Choice of a customer's worker as the card owner; after Wybierz the worker's Id is in WorkerId.
     /// </summary>
     public partial class Frm_LoyalityCardWorkers : Frm_EntityBaseForm, I_LoyalityCardWorkers
     {
@@ -26,7 +26,7 @@ namespace ProgramLojalnosciowy.LoyalityCard.View
         }
 
         /// <summary>
-        /// Bez zaznaczonego pracownika okno zostaje otwarte z komunikatem.
+        /// With no worker selected the window stays open with a message.
         /// </summary>
         protected override bool OnSaving()
         {

@@ -8,7 +8,7 @@ using ProgramLojalnosciowyModel.UnitOfWork;
 namespace ProgramLojalnosciowy.LoyalityCard.View
 {
     /// <summary>
-    /// Wybór jednej z aktywnych kart kontrahenta CustomerId (jego i jego pracowników).
+    /// Choice of one of the active cards of customer CustomerId (its own and its workers').
     /// </summary>
     public partial class Frm_LoyaltyCardSelectList : Frm_EntityBaseForm
     {

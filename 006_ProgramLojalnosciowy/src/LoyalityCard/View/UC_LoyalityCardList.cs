@@ -10,8 +10,8 @@ using ProgramLojalnosciowyModel;
 namespace ProgramLojalnosciowy.LoyalityCard.View
 {
     /// <summary>
-    /// Lista kart lojalnościowych; Dodaj, Edytuj i Usuń uruchamiają prezenter, Aktywuj/Dezaktywuj
-    /// zmienia stan zaznaczonej karty. Zaznaczony wiersz (ClE_CardList) daje GetCurrentObject().
+    /// List of loyalty cards; Dodaj, Edytuj and Usuń run the presenter, Aktywuj/Dezaktywuj
+    /// toggles the selected card's state. GetCurrentObject() gives the selected row (ClE_CardList).
     /// </summary>
     public partial class UC_LoyalityCardList : UC_FilterableBaseList, I_BaseList<ClE_CardList>
     {
@@ -26,7 +26,7 @@ namespace ProgramLojalnosciowy.LoyalityCard.View
         }
 
         /// <summary>
-        /// Przycisk Aktywuj/Dezaktywuj stoi za przyciskiem Usuń.
+        /// The Aktywuj/Dezaktywuj button stands right after the Usuń button.
         /// </summary>
         protected override void OnLayout(LayoutEventArgs e)
         {
@@ -56,7 +56,7 @@ namespace ProgramLojalnosciowy.LoyalityCard.View
         }
 
         /// <summary>
-        /// Prezenter listy (przenoszenie punktów w panelu kontrahentów).
+        /// The list's presenter (point transfer in the customers panel).
         /// </summary>
         internal ClP_LoyalityCardList Presenter
         {

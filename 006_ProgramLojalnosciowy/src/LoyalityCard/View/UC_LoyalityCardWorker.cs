@@ -8,7 +8,7 @@ using ProgramLojalnosciowyModel;
 namespace ProgramLojalnosciowy.LoyalityCard.View
 {
     /// <summary>
-    /// Lista pracowników kontrahenta CustomerId (ustawianego przed pokazaniem listy).
+    /// List of the workers of customer CustomerId (set before the list is shown).
     /// </summary>
     public partial class UC_LoyalityCardWorker : UC_FilterableBaseList, I_LoyalityCardWorker
     {
@@ -23,7 +23,7 @@ namespace ProgramLojalnosciowy.LoyalityCard.View
         }
 
         /// <summary>
-        /// Id zaznaczonego pracownika; bez zaznaczenia NullReferenceException z komunikatem.
+        /// Id of the selected worker; with none selected, NullReferenceException with a message.
         /// </summary>
         internal int GetSelectedWorker()
         {

@@ -5,7 +5,7 @@ using elmeTia.Customer.Entity;
 namespace ProgramLojalnosciowy.Programy.Interface
 {
     /// <summary>
-    /// Kryterium kontrahentów polityki: polityka tylko dla wybranych kontrahentów.
+    /// The policy's customers criterion: the policy only for the chosen customers.
     /// </summary>
     public interface I_AdditionalProductCriterial
     {

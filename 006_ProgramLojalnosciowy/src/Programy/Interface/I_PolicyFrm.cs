@@ -4,7 +4,7 @@ using ProgramLojalnosciowy.Programy.View;
 namespace ProgramLojalnosciowy.Programy
 {
     /// <summary>
-    /// Okno polityki: kontrolka polityki i kryterium kontrahentów.
+    /// The policy window: the policy control and the customers criterion.
     /// </summary>
     public interface I_PolicyFrm
     {

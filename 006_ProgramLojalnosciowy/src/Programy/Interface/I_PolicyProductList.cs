@@ -5,7 +5,7 @@ using ProgramLojalnosciowyModel;
 namespace ProgramLojalnosciowy.Programy.Interface
 {
     /// <summary>
-    /// Lista towarów polityki (tylko do odczytu).
+    /// List of the policy's products (read-only).
     /// </summary>
     public interface I_PolicyProductList : I_BaseList<ClE_ProductSelect>
     {

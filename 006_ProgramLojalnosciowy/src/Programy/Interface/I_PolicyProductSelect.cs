@@ -5,7 +5,7 @@ using ProgramLojalnosciowyModel;
 namespace ProgramLojalnosciowy.Programy.Interface
 {
     /// <summary>
-    /// Okno wyboru towarów polityki: towary polityki, a po filtrowaniu towary wg rodzaju, cech i kategorii.
+    /// Window choosing the policy's products: the policy's products, after filtering those by kind, attributes and category.
     /// </summary>
     public interface I_PolicyProductSelect : I_BaseForm
     {

@@ -5,7 +5,7 @@ using elmeTia.Utilities.Reflection;
 namespace ProgramLojalnosciowy.Programy.Interface
 {
     /// <summary>
-    /// Filtr wyboru towarów: kategorie, cechy i rodzaje towarów.
+    /// Filter of the product choice: product categories, attributes and kinds.
     /// </summary>
     public interface I_PolicyProductSelectFilter
     {

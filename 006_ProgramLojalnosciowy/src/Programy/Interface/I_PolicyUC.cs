@@ -4,7 +4,7 @@ using ProgramLojalnosciowyModel;
 namespace ProgramLojalnosciowy.Programy.Interface
 {
     /// <summary>
-    /// Widok kontrolki polityki (UC_Policy).
+    /// View of the policy control (UC_Policy).
     /// </summary>
     public interface I_PolicyUC
     {

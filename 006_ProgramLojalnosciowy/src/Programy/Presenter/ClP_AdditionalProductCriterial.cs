@@ -10,7 +10,7 @@ using ProgramLojalnosciowyModel;
 namespace ProgramLojalnosciowy.Programy.Presenter
 {
     /// <summary>
-    /// Prezenter kryterium kontrahentów polityki: kontrahenci systemu do wyboru, kontrahenci polityki i kontrola wyboru.
+    /// Presenter of the policy's customers criterion: the system's customers to choose from, the policy's customers and the check.
     /// </summary>
     public class ClP_AdditionalProductCriterial
     {
@@ -22,7 +22,7 @@ namespace ProgramLojalnosciowy.Programy.Presenter
         }
 
         /// <summary>
-        /// Ładuje kontrahentów systemu (kolumny id, name).
+        /// Loads the system's customers (columns id, name).
         /// </summary>
         public void LoadCustomers()
         {
@@ -36,7 +36,7 @@ namespace ProgramLojalnosciowy.Programy.Presenter
         }
 
         /// <summary>
-        /// Wczytuje kontrahentów powiązanych z polityką.
+        /// Reads the customers linked to the policy.
         /// </summary>
         public void LoadSelectedCustomers(int vrpPolicyId)
         {
@@ -47,7 +47,7 @@ namespace ProgramLojalnosciowy.Programy.Presenter
         }
 
         /// <summary>
-        /// Polityka tylko dla wybranych kontrahentów wymaga co najmniej jednego kontrahenta.
+        /// A policy only for chosen customers needs at least one customer.
         /// </summary>
         public bool ValidationData()
         {

@@ -108,7 +108,7 @@ namespace ProgramLojalnosciowy.Programy.Presenter
             // stored data.
             vrcUnitOfWork.Commit();
             base.Save();
-            // Okno zapisuje powiązania z kontrahentami, gdy polityka jest już w bazie.
+            // The window saves the customer links once the policy is in the database.
             View.Save();
         }
 

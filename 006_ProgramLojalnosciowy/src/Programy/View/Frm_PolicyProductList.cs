@@ -4,7 +4,7 @@ using DevExpress.XtraEditors;
 namespace ProgramLojalnosciowy.Programy.View
 {
     /// <summary>
-    /// Podgląd towarów polityki.
+    /// Preview of the policy's products.
     /// </summary>
     public partial class Frm_PolicyProductList : XtraForm
     {

@@ -13,8 +13,8 @@ using ProgramLojalnosciowyModel;
 namespace ProgramLojalnosciowy.Programy.View
 {
     /// <summary>
-    /// Wybór towarów polityki. Na początku lista pokazuje (zaznaczone) towary polityki; Filtruj pokazuje towary
-    /// wg kategorii, cech i rodzaju. Zaznaczenie zostaje zapamiętane przy kolejnych filtrowaniach.
+    /// Choice of the policy's products. At first the list shows the policy's (selected) products; Filtruj shows products
+    /// by category, attributes and kind. The selection is remembered across further filterings.
     /// </summary>
     public partial class Frm_PolicyProductSelectList : Frm_EntityBaseForm, I_PolicyProductSelect, I_PolicyProductSelectFilter
     {
@@ -48,7 +48,7 @@ namespace ProgramLojalnosciowy.Programy.View
         }
 
         /// <summary>
-        /// Zapamiętuje zaznaczenie widocznych wierszy.
+        /// Remembers the selection of the visible rows.
         /// </summary>
         private void KeepSelection()
         {
@@ -61,7 +61,7 @@ namespace ProgramLojalnosciowy.Programy.View
         }
 
         /// <summary>
-        /// Wybrane towary.
+        /// The chosen products.
         /// </summary>
         public IEnumerable<ClE_ProductSelect> GetSelectedProducts()
         {
@@ -75,7 +75,7 @@ namespace ProgramLojalnosciowy.Programy.View
         {
             set
             {
-                // Pierwsze wczytanie to towary polityki: wszystkie są wybrane.
+                // The first load is the policy's products: all of them are chosen.
                 if (vrcSelected == null)
                 {
                     vrcSelected = value.Where(p => SelectedProdutIds.Contains(p.Id)).ToDictionary(p => p.Id);

@@ -12,7 +12,7 @@ using ProgramLojalnosciowy.Programy.Presenter;
 namespace ProgramLojalnosciowy.Programy.View
 {
     /// <summary>
-    /// Kryterium kontrahentów polityki: polityka tylko dla wybranych kontrahentów systemu.
+    /// The policy's customers criterion: the policy only for chosen customers of the system.
     /// </summary>
     public partial class UC_AdditionalProductCriterial : UserControl, I_AdditionalProductCriterial
     {
@@ -28,13 +28,13 @@ namespace ProgramLojalnosciowy.Programy.View
         {
             if (!Cl_Utilities.IsInDesignMode())
             {
-                // Kontrahenci zaznaczeni wcześniej (EditValue) zostają zaznaczeni po wczytaniu listy.
+                // Customers checked before (EditValue) stay checked once the list is loaded.
                 vrcPresenter.LoadCustomers();
             }
         }
 
         /// <summary>
-        /// Wczytuje kontrahentów polityki.
+        /// Reads the policy's customers.
         /// </summary>
         public void LoadSelectedCustomers(int vrpPolicyId)
         {
@@ -47,7 +47,7 @@ namespace ProgramLojalnosciowy.Programy.View
         }
 
         /// <summary>
-        /// Polityka tylko dla wybranych kontrahentów.
+        /// The policy only for chosen customers.
         /// </summary>
         public bool IsSelected
         {
@@ -56,7 +56,7 @@ namespace ProgramLojalnosciowy.Programy.View
         }
 
         /// <summary>
-        /// Włącza i wyłącza całe kryterium.
+        /// Enables and disables the whole criterion.
         /// </summary>
         [DefaultValue(true)]
         public bool EnabledControl
@@ -66,7 +66,7 @@ namespace ProgramLojalnosciowy.Programy.View
         }
 
         /// <summary>
-        /// Wybrani kontrahenci (tylko identyfikatory).
+        /// The chosen customers (ids only).
         /// </summary>
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public List<ClE_Customer> SelectedCustomer

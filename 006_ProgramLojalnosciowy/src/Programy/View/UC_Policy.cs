@@ -69,7 +69,7 @@ namespace ProgramLojalnosciowy.Programy.View
         public int GrupaTw { set => vrcGrupaId = value; }
 
         /// <summary>
-        /// Grupa towarów polityki zapisana w samej polityce (GrupaTw).
+        /// The policy's product group stored in the policy itself (GrupaTw).
         /// </summary>
         public int GroupId { get => vrcGrupaId; }
 
@@ -103,7 +103,7 @@ namespace ProgramLojalnosciowy.Programy.View
         public bool SaveExecute { get; private set; }
 
         /// <summary>
-        /// Kontrolki przeszły kontrolę od ostatniego zapisu.
+        /// The controls passed the check since the last save.
         /// </summary>
         private bool vrcValidated;
 
@@ -208,7 +208,7 @@ namespace ProgramLojalnosciowy.Programy.View
             // the designer defaults in place.
             switch (vrcTyp)
             {
-                // towary (polityka może mieć też grupy towarów, które zapisuje prezenter okna)
+                // products (a policy can also have product groups, which the window's presenter saves)
                 case 0:
                     btnProduct.Enabled = true;
 
@@ -366,8 +366,8 @@ namespace ProgramLojalnosciowy.Programy.View
         }
 
         /// <summary>
-        /// Zapis polityki: SaveExecute mówi, czy kontrolki przeszły kontrolę. W Frm_PolicyNav sprawdza je już OnSaving
-        /// i politykę zapisuje prezenter okna, więc kontrola nie jest powtarzana (ani pytanie o ostrzeżenia).
+        /// Saving the policy: SaveExecute tells whether the controls passed the check. In Frm_PolicyNav OnSaving checks them
+        /// already and the window's presenter saves the policy, so the check is not repeated (nor the warnings question).
         /// </summary>
         public void Save()
         {

@@ -11,8 +11,8 @@ using ProgramLojalnosciowyModel;
 namespace ProgramLojalnosciowy.Programy.View
 {
     /// <summary>
-    /// Siatka towarów polityki. Z LoadDataSource sama pobiera towary polityki (ClP_PolicyProductList), bez niego
-    /// wiersze podaje okno wyboru (ClP_PolicyProductSelectList). Można zaznaczyć wiele wierszy.
+    /// Grid of the policy's products. With LoadDataSource it fetches them itself (ClP_PolicyProductList), without it
+    /// the pick window supplies the rows (ClP_PolicyProductSelectList). Several rows can be selected.
     /// </summary>
     public class UC_PolicyProductList : UC_FilterableBaseList, I_PolicyProductList
     {
@@ -35,7 +35,7 @@ namespace ProgramLojalnosciowy.Programy.View
         }
 
         /// <summary>
-        /// Zaznaczone wiersze.
+        /// The selected rows.
         /// </summary>
         public IEnumerable<ClE_ProductSelect> SelectedRows
         {
@@ -43,7 +43,7 @@ namespace ProgramLojalnosciowy.Programy.View
         }
 
         /// <summary>
-        /// Zaznacza tylko wiersze towarów o podanych identyfikatorach.
+        /// Selects only the rows of the products with the given ids.
         /// </summary>
         public void SelectRows(IEnumerable<int> vrpIds)
         {

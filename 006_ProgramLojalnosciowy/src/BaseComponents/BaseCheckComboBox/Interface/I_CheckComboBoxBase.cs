@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace ProgramLojalnosciowy.BaseComponents.BaseCheckComboBox.Interface
 {
     /// <summary>
-    /// Widok listy wielokrotnego wyboru, której pozycje podaje prezenter.
+    /// View of a multiple-choice list whose items the presenter supplies.
     /// </summary>
     public interface I_CheckComboBoxBase<T>
     {

@@ -4,7 +4,7 @@ using ProgramLojalnosciowyModel;
 namespace ProgramLojalnosciowy.Components.ProductGroupCheckComboBox.Interface
 {
     /// <summary>
-    /// Widok wyboru grup towarów polityki programu.
+    /// View choosing the product groups of a program's policy.
     /// </summary>
     public interface I_ProductGroupCheckComboBox : I_CheckComboBoxBase<ClE_ProductGroupSelect>
     {
