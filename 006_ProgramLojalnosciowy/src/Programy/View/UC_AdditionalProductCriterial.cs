@@ -12,7 +12,7 @@ using ProgramLojalnosciowy.Programy.Presenter;
 namespace ProgramLojalnosciowy.Programy.View
 {
     /// <summary>
-    /// Kryterium kontrahentów polityki: polityka tylko dla wybranych kontrahentów systemu.
+    /// The policy's customers criterion: the policy only for chosen customers of the system.
     /// </summary>
     public partial class UC_AdditionalProductCriterial : UserControl, I_AdditionalProductCriterial
     {
@@ -21,42 +21,42 @@ namespace ProgramLojalnosciowy.Programy.View
         public UC_AdditionalProductCriterial()
         {
             InitializeComponent();
+            vrcPresenter = new ClP_AdditionalProductCriterial(this);
         }
 
         private void UC_AdditionalProductCriterial_Load(object sender, EventArgs e)
         {
             if (!Cl_Utilities.IsInDesignMode())
             {
-                // Kontrahenci zaznaczeni wcześniej (EditValue) zostają zaznaczeni po wczytaniu listy.
-                vrcPresenter = new ClP_AdditionalProductCriterial(this);
+                // Customers checked before (EditValue) stay checked once the list is loaded.
                 vrcPresenter.LoadCustomers();
             }
         }
 
         /// <summary>
-        /// Wczytuje kontrahentów polityki.
+        /// Reads the policy's customers.
         /// </summary>
         public void LoadSelectedCustomers(int vrpPolicyId)
         {
-            new ClP_AdditionalProductCriterial(this).LoadSelectedCustomers(vrpPolicyId);
+            vrcPresenter.LoadSelectedCustomers(vrpPolicyId);
         }
 
         private void frbitSelected_SelectedIndexChanged(object sender, EventArgs e)
         {
-            frintCustomers.Enabled = IsSelected;
+            frintCustomers.Enabled = IsSelected && EnabledControl;
         }
 
         /// <summary>
-        /// Polityka tylko dla wybranych kontrahentów.
+        /// The policy only for chosen customers.
         /// </summary>
         public bool IsSelected
         {
             get { return Convert.ToBoolean(frbitSelected.EditValue); }
-            set { frbitSelected.EditValue = value; frintCustomers.Enabled = value; }
+            set { frbitSelected.EditValue = value; }
         }
 
         /// <summary>
-        /// Włącza i wyłącza całe kryterium.
+        /// Enables and disables the whole criterion.
         /// </summary>
         [DefaultValue(true)]
         public bool EnabledControl
@@ -66,7 +66,7 @@ namespace ProgramLojalnosciowy.Programy.View
         }
 
         /// <summary>
-        /// Wybrani kontrahenci (tylko identyfikatory).
+        /// The chosen customers (ids only).
         /// </summary>
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public List<ClE_Customer> SelectedCustomer

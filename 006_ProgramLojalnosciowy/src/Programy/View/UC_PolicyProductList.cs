@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using DevExpress.XtraGrid.Columns;
 using elmeTia.Controls.BaseForms.Presenter;
 using elmeTia.Controls.BaseForms.View;
 using ProgramLojalnosciowy.Programy.Interface;
@@ -10,8 +11,8 @@ using ProgramLojalnosciowyModel;
 namespace ProgramLojalnosciowy.Programy.View
 {
     /// <summary>
-    /// Siatka towarów polityki. Z LoadDataSource sama pobiera towary polityki (ClP_PolicyProductList), bez niego
-    /// wiersze podaje okno wyboru (ClP_PolicyProductSelectList). Można zaznaczyć wiele wierszy.
+    /// Grid of the policy's products. With LoadDataSource it fetches them itself (ClP_PolicyProductList), without it
+    /// the pick window supplies the rows (ClP_PolicyProductSelectList). Several rows can be selected.
     /// </summary>
     public class UC_PolicyProductList : UC_FilterableBaseList, I_PolicyProductList
     {
@@ -19,6 +20,12 @@ namespace ProgramLojalnosciowy.Programy.View
         {
             FullGrid = true;
             grvGridView.OptionsBehavior.Editable = false;
+            grvGridView.Columns.AddRange(new[]
+            {
+                new GridColumn { FieldName = "Symbol", Caption = "Symbol", Visible = true, VisibleIndex = 0, Width = 120 },
+                new GridColumn { FieldName = "Name", Caption = "Nazwa", Visible = true, VisibleIndex = 1, Width = 300 },
+                new GridColumn { FieldName = "GroupName", Caption = "Grupa", Visible = true, VisibleIndex = 2, Width = 150 },
+            });
             grvGridView.OptionsSelection.MultiSelect = true;
         }
 
@@ -28,7 +35,7 @@ namespace ProgramLojalnosciowy.Programy.View
         }
 
         /// <summary>
-        /// Zaznaczone wiersze.
+        /// The selected rows.
         /// </summary>
         public IEnumerable<ClE_ProductSelect> SelectedRows
         {
@@ -36,7 +43,7 @@ namespace ProgramLojalnosciowy.Programy.View
         }
 
         /// <summary>
-        /// Zaznacza tylko wiersze towarów o podanych identyfikatorach.
+        /// Selects only the rows of the products with the given ids.
         /// </summary>
         public void SelectRows(IEnumerable<int> vrpIds)
         {
