@@ -8,6 +8,7 @@ using galreVio;
 using galreVio.Parameters;
 using ProgramLojalnosciowy.CalculationPoints;
 using ProgramLojalnosciowy.CalculationPoints.Utilities;
+using ProgramLojalnosciowy.Helper;
 using ProgramLojalnosciowyCommon;
 using ProgramLojalnosciowyModel;
 using Xunit;
@@ -192,20 +193,24 @@ namespace ProgramLojalnosciowy.Tests
         }
 
         [Fact]
-        public void CalculatedTransferPoint_MovesTheBalanceToTheTargetCard()
+        public void CalculatedTransferPoint_MovesThePointsOfTheCardsDocumentsToTheCustomersOtherCard()
         {
             ClE_Program vrlProgram = NewProgram(NewPolicy(true, 1m, 1, new[] { 7 }, new int[0]));
             ClE_Card vrlSource = NewCard(1);
-            ClE_Card vrlTarget = NewCard(2);
-            Score(NewDocument(2, 1, null, null, new[] { 7m, 9m, 1m }), vrlSource, vrlProgram.Id);
+            ClE_Card vrlTarget = NewCard(1);
+            int vrlDocument = NewDocument(2, 1, null, null, new[] { 7m, 9m, 1m });
+            // The document carries the source card in the sales invoices' own field (Host.sql: own field 1).
+            Cl_Common.Parameter[Cl_ParameterName.cnsSalesInvoiceOwnField] = 1;
+            Cl_OwnFieldHelper.SaveOwnFieldValue(vrlDocument, Cl_DocumentHelper.GetDocumentGTObjectType(2, 0), vrlSource.Number);
+            Score(vrlDocument, vrlSource, vrlProgram.Id);
             long vrlSourceBalance = Balance(1, vrlProgram.PoolId.Value);
-            long vrlTargetBalance = Balance(2, vrlProgram.PoolId.Value);
 
             List<ClE_TransferPoint> vrlMoved = new List<ClE_TransferPoint>();
             using (Cl_CalculationPoints vrlEngine = new Cl_CalculationPoints(vrlTarget, vrlSource))
             {
                 vrlEngine.CalculatedTransferPoint(ref vrlMoved, false);
             }
+            Assert.Equal(new[] { 9 }, vrlMoved.Select(m => m.AddPoint));
             Assert.Equal(vrlSourceBalance, Balance(1, vrlProgram.PoolId.Value));
 
             vrlMoved.Clear();
@@ -213,9 +218,13 @@ namespace ProgramLojalnosciowy.Tests
             {
                 vrlEngine.CalculatedTransferPoint(ref vrlMoved, true);
             }
-            Assert.Equal(0, Balance(1, vrlProgram.PoolId.Value));
-            Assert.Equal(vrlTargetBalance + 9, Balance(2, vrlProgram.PoolId.Value));
-            Assert.Contains(vrlMoved, m => m.AddPoint == 9);
+            // Two cards of one customer: the points stay the customer's, now earned on the target card.
+            Assert.Equal(new[] { 9 }, vrlMoved.Select(m => m.AddPoint));
+            Assert.Equal(vrlSourceBalance, Balance(1, vrlProgram.PoolId.Value));
+            using (Cl_Document vrlHostDocument = new Cl_Document(Cl_ProgramProperties.vrsNavireo.SuDokumentyManager.WczytajDokument(vrlDocument)))
+            {
+                Assert.Equal(vrlTarget.Number, vrlHostDocument.GetOwnFieldValue(Cl_OwnFieldHelper.GetOwnFieldName(2, 0)));
+            }
         }
     }
 }

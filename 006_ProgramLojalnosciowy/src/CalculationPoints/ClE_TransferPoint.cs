@@ -1,7 +1,8 @@
 namespace ProgramLojalnosciowy.CalculationPoints
 {
     /// <summary>
-    /// One balance row (a pool) moved from the source card's owner to the target card's owner.
+    /// One program point row of a document whose remaining points moved from the source card to the
+    /// target card.
     /// </summary>
     public class ClE_TransferPoint
     {

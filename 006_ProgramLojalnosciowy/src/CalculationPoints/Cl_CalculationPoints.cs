@@ -110,9 +110,11 @@ namespace ProgramLojalnosciowy.CalculationPoints
         }
 
         /// <summary>
-        /// Moves every positive balance (one row a pool) of the source card's owner onto the target
-        /// card's owner, logged on both as TransferPoint. Cards of one owner move nothing. With
-        /// vrpSave false only the list is filled.
+        /// Moves the source card's points onto the target card: the remaining points of the documents
+        /// that carry the source card in their own field, one ClE_TransferPoint a program point row.
+        /// Saving logs each move as TransferPoint on both owners (the balance moves when the owners
+        /// differ), gives the rows to the target's owner and writes the target card into those
+        /// documents' own fields. With vrpSave false only the list is filled.
         /// </summary>
         public void CalculatedTransferPoint(ref List<ClE_TransferPoint> vrpResult, bool vrpSave)
         {
@@ -120,23 +122,43 @@ namespace ProgramLojalnosciowy.CalculationPoints
             ClE_CardOwnerData vrlSource = vrcManager.GetCardOwnerData(vrcSecondCard.Number);
             int? vrlTargetWorker = GetWorkerId(vrlTarget);
             int? vrlSourceWorker = GetWorkerId(vrlSource);
-            if (vrlTarget.CustomerId == vrlSource.CustomerId && vrlTargetWorker == vrlSourceWorker)
-            {
-                return;
-            }
+            HashSet<KeyValuePair<string, int>> vrlOwnFields = new HashSet<KeyValuePair<string, int>>();
 
-            foreach (ClE_CustomerPoint vrlBalance in vrcManager.GetCustomerPointList(vrlSource.CustomerId ?? 0, vrlSourceWorker ?? 0).ToList().Where(p => p.Points > 0))
+            foreach (IGrouping<int, ClE_ProgramPoint> vrlDocumentPoints in vrcManager.GetProgramPoint()
+                .Where(p => p.DocumentId.HasValue && p.RemainingPoints > 0 && p.CustomerId == vrlSource.CustomerId && p.WorkerId == vrlSourceWorker)
+                .GroupBy(p => p.DocumentId.Value))
             {
-                int vrlPoints = (int)vrlBalance.Points.Value;
-                vrpResult.Add(new ClE_TransferPoint { AddPoint = vrlPoints });
-                if (vrpSave)
+                zzs_loy_GetDocumentType_Result vrlType = vrcManager.GetDocumentType(vrlDocumentPoints.Key).FirstOrDefault();
+                if (vrlType == null)
                 {
-                    ChangeBalance(vrlSource.CustomerId ?? 0, vrlSourceWorker, vrlBalance.PoolId ?? 0, -vrlPoints, E_PointType.TransferPoint, null, null, "Przeniesienie punktów na kartę " + vrcCard.Number);
-                    ChangeBalance(vrlTarget.CustomerId ?? 0, vrlTargetWorker, vrlBalance.PoolId ?? 0, vrlPoints, E_PointType.TransferPoint, null, null, "Przeniesienie punktów z karty " + vrcSecondCard.Number);
+                    continue;
+                }
+                int vrlObjectType = (int)Cl_DocumentHelper.GetDocumentGTObjectType(vrlType.dok_Typ, vrlType.dok_Podtyp);
+                string vrlOwnFieldName = Cl_OwnFieldHelper.GetOwnFieldName(vrlType.dok_Typ, vrlType.dok_Podtyp);
+                if (!vrcManager.GetRelationDocumentsId(vrcSecondCard.Number, vrlOwnFieldName, vrlObjectType, vrlDocumentPoints.Key).Any(x => x.HasValue))
+                {
+                    continue;
+                }
+                vrlOwnFields.Add(new KeyValuePair<string, int>(vrlOwnFieldName, vrlObjectType));
+                foreach (ClE_ProgramPoint vrlPoint in vrlDocumentPoints)
+                {
+                    int vrlPoints = vrlPoint.RemainingPoints.Value;
+                    vrpResult.Add(new ClE_TransferPoint { AddPoint = vrlPoints });
+                    if (vrpSave)
+                    {
+                        ChangeBalance(vrlSource.CustomerId ?? 0, vrlSourceWorker, vrlPoint.PoolId, -vrlPoints, E_PointType.TransferPoint, vrlPoint.ProgramId, vrlPoint.DocumentId, "Przeniesienie punktów na kartę " + vrcCard.Number);
+                        ChangeBalance(vrlTarget.CustomerId ?? 0, vrlTargetWorker, vrlPoint.PoolId, vrlPoints, E_PointType.TransferPoint, vrlPoint.ProgramId, vrlPoint.DocumentId, "Przeniesienie punktów z karty " + vrcSecondCard.Number);
+                        vrlPoint.CustomerId = vrlTarget.CustomerId;
+                        vrlPoint.WorkerId = vrlTargetWorker;
+                    }
                 }
             }
             if (vrpSave)
             {
+                foreach (KeyValuePair<string, int> vrlOwnField in vrlOwnFields)
+                {
+                    vrcManager.UpdateCardNumber(vrcSecondCard.Number, vrcCard.Number, vrlOwnField.Key, vrlOwnField.Value);
+                }
                 vrcManager.Save();
             }
         }
