@@ -8,8 +8,8 @@ using ProgramLojalnosciowyCommon;
 namespace ProgramLojalnosciowy.Kontrahent.View
 {
     /// <summary>
-    /// Korekta punktów (E_PointType.Correction) albo wydanie nagrody (E_PointType.Prize) właściciela karty:
-    /// pula, liczba punktów i opis, pod nimi wcześniejsze korekty albo nagrody.
+    /// A correction of points (E_PointType.Correction) or a reward (E_PointType.Prize) for a card's owner:
+    /// pool, points and description, with the earlier corrections or rewards below.
     /// </summary>
     public partial class Frm_CustomerPoints : Frm_EntityBaseForm
     {
@@ -37,7 +37,7 @@ namespace ProgramLojalnosciowy.Kontrahent.View
         }
 
         /// <summary>
-        /// Stan punktów właściciela w pulach (do wyboru puli).
+        /// The owner's balances in the pools (to choose the pool from).
         /// </summary>
         public IList Balances
         {
@@ -45,7 +45,7 @@ namespace ProgramLojalnosciowy.Kontrahent.View
         }
 
         /// <summary>
-        /// Wcześniejsze korekty albo nagrody.
+        /// The earlier corrections or rewards.
         /// </summary>
         public IList History
         {

@@ -8,7 +8,7 @@ using ProgramLojalnosciowyModel;
 namespace ProgramLojalnosciowy.Kontrahent.View
 {
     /// <summary>
-    /// Dziennik punktów kontrahenta (Cl_CustomerHelper.CustomerId): stan pul i historia punktów.
+    /// The points journal of the customer in Cl_CustomerHelper.CustomerId: pool balances and point history.
     /// </summary>
     public partial class Frm_Dziennik : Frm_EntityBaseForm
     {
@@ -24,7 +24,7 @@ namespace ProgramLojalnosciowy.Kontrahent.View
         }
 
         /// <summary>
-        /// Wpisy dziennika punktów pokazywane w historii.
+        /// The point log entries shown in the history.
         /// </summary>
         public IList<ClE_PointLog> History
         {

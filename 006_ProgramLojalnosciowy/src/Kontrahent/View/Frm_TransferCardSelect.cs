@@ -6,7 +6,7 @@ using ProgramLojalnosciowyModel;
 namespace ProgramLojalnosciowy.Kontrahent.View
 {
     /// <summary>
-    /// Wybór karty, na którą zostaną przeniesione punkty (inne aktywne karty właściciela).
+    /// The choice of the card the points move to (the owner's other active cards).
     /// </summary>
     public partial class Frm_TransferCardSelect : Frm_EntityBaseForm
     {
@@ -18,7 +18,7 @@ namespace ProgramLojalnosciowy.Kontrahent.View
         }
 
         /// <summary>
-        /// Numer zaznaczonej karty.
+        /// The number of the focused card.
         /// </summary>
         public string SelectedCardNumber
         {

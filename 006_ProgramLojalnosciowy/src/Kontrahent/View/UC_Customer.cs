@@ -16,8 +16,8 @@ using ProgramLojalnosciowyModel.UnitOfWork;
 namespace ProgramLojalnosciowy.Kontrahent.View
 {
     /// <summary>
-    /// Panel Kontrahenci: lista kart. Operacje menu dotyczą właściciela zaznaczonej karty (kontrahenta
-    /// albo jego pracownika); bez zaznaczonej karty operacja tylko o tym informuje.
+    /// The Kontrahenci panel: the card list. The menu items work on the owner of the focused card (a
+    /// customer or one of its workers); with no card focused an item only says so.
     /// </summary>
     public partial class UC_Customer : XtraUserControl, I_OperationMenuGetter
     {
@@ -35,7 +35,7 @@ namespace ProgramLojalnosciowy.Kontrahent.View
         }
 
         /// <summary>
-        /// Dziennik punktów kontrahenta, do którego należy karta.
+        /// The points journal of the customer the card belongs to.
         /// </summary>
         public void ShowPointsHistory()
         {
@@ -61,7 +61,7 @@ namespace ProgramLojalnosciowy.Kontrahent.View
         }
 
         /// <summary>
-        /// Przenosi punkty zaznaczonej karty na wybraną inną aktywną kartę tego samego właściciela.
+        /// Moves the focused card's points onto another active card of the same owner, chosen in a dialog.
         /// </summary>
         public void TransferPoint()
         {
@@ -119,7 +119,7 @@ namespace ProgramLojalnosciowy.Kontrahent.View
         }
 
         /// <summary>
-        /// Właściciel zaznaczonej karty (kontrahent, a dla karty pracownika także pracownik) albo null.
+        /// The focused card's owner (the customer, and for a worker's card the worker too), or null.
         /// </summary>
         private ClE_CardOwnerData GetCardOwner()
         {

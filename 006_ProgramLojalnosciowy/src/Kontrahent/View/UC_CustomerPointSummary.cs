@@ -8,7 +8,7 @@ using ProgramLojalnosciowyModel;
 namespace ProgramLojalnosciowy.Kontrahent.View
 {
     /// <summary>
-    /// Stan punktów kontrahenta (Cl_CustomerHelper.CustomerId) w każdej puli; tylko do podglądu.
+    /// The balance in each pool of the customer in Cl_CustomerHelper.CustomerId; read-only.
     /// </summary>
     public partial class UC_CustomerPointSummary : UC_FilterableBaseList, I_BaseList<ClE_CustomerPointSummary>
     {
