@@ -24,17 +24,6 @@ namespace ProgramLojalnosciowy.Tests
     /// </summary>
     public class CustomerPanelTests : IClassFixture<Cl_HostSessionFixture>
     {
-        private static ClE_Card NewCard(int vrpCustomerId)
-        {
-            using (Cl_Model vrlModel = new Cl_Model())
-            {
-                ClE_Card vrlCard = new ClE_Card { Number = "K" + Guid.NewGuid().ToString("N").Substring(0, 12), Name = "Karta", IssueDate = DateTime.Today, ObjectId = vrpCustomerId, ObjectType = 1, Active = true };
-                vrlModel.Card.Add(vrlCard);
-                vrlModel.SaveChanges();
-                return vrlCard;
-            }
-        }
-
         private static long Balance(int vrpCustomerId, int vrpPoolId)
         {
             using (Cl_Model vrlModel = new Cl_Model())
@@ -125,7 +114,7 @@ namespace ProgramLojalnosciowy.Tests
             IList<ClE_PointLog> vrlHistory = null;
             using (Form vrlHost = new Form())
             {
-                UC_Customer vrlPanel = ShowPanel(vrlHost, NewCard(3));
+                UC_Customer vrlPanel = ShowPanel(vrlHost, EngineTests.NewCard(3));
                 Run(vrlPanel.CorrectPoints, Fill(2, 15, vrlDescription));
                 Run(vrlPanel.ShowPointsHistory, vrpForm =>
                 {
@@ -146,7 +135,7 @@ namespace ProgramLojalnosciowy.Tests
             long vrlBefore = Balance(4, 1);
             using (Form vrlHost = new Form())
             {
-                UC_Customer vrlPanel = ShowPanel(vrlHost, NewCard(4));
+                UC_Customer vrlPanel = ShowPanel(vrlHost, EngineTests.NewCard(4));
                 Assert.Equal(0, Run(vrlPanel.CorrectPoints, Fill(1, 50, vrlDescription)));
                 Assert.Equal(0, Run(vrlPanel.IssueReward, Fill(1, 20, vrlDescription)));
                 Assert.Equal(1, Run(vrlPanel.IssueReward, Fill(1, vrlBefore + 31, vrlDescription)));
@@ -167,8 +156,8 @@ namespace ProgramLojalnosciowy.Tests
         [Fact]
         public void Transfer_OffersTheOwnersOtherActiveCardsAndMovesToTheChosenOne()
         {
-            ClE_Card vrlSource = NewCard(1);
-            ClE_Card vrlTarget = NewCard(1);
+            ClE_Card vrlSource = EngineTests.NewCard(1);
+            ClE_Card vrlTarget = EngineTests.NewCard(1);
             long vrlBefore = Balance(1, 1);
             List<string> vrlOffered = new List<string>();
             using (Form vrlHost = new Form())

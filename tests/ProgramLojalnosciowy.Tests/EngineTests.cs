@@ -88,7 +88,7 @@ namespace ProgramLojalnosciowy.Tests
             return vrlPolicy;
         }
 
-        private static ClE_Card NewCard(int vrpCustomerId)
+        internal static ClE_Card NewCard(int vrpCustomerId)
         {
             using (Cl_Model vrlModel = new Cl_Model())
             {
