@@ -63,6 +63,8 @@ namespace DocumentPoints
 					}
 					Cl_OwnFieldHelper.SaveOwnFieldValue(vrlDocumentId, Cl_DocumentHelper.GetDocumentGTObjectType(vrlHostDocument.Typ, vrlHostDocument.Podtyp), vrlCard.Number);
 					new Cl_DocumentManager().SetDocumentDataBaseOnCardNumber(vrlHostDocument, vrlCard.Number);
+					// The host saves the document its user edited, with the owner the card gave it.
+					vrlHostDocument.Zapisz();
 					vrlDocument.LoadPositions();
 					// The engine checks the document kind itself; the previous card is this card, as ClP_ProgramUc passes it.
 					using (Cl_CalculationPoints vrlCalculation = new Cl_CalculationPoints(vrlDocument, true, vrlCard, vrlCard, true))

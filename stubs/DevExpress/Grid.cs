@@ -1,6 +1,8 @@
 // Stand-in for the DevExpress WinForms controls (not the vendor's code): the grid (DevExpress.XtraGrid,
 // .Views.Grid, .Columns) on a DataGridView, and the layout control types (DevExpress.XtraLayout).
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
@@ -12,21 +14,30 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace DevExpress.XtraGrid
 {
-    /// <summary>Shows the rows of DataSource (list, DataTable or BindingSource) as its MainView describes.</summary>
+    /// <summary>
+    /// Shows the rows of DataSource (list, DataTable or BindingSource) as its MainView describes. With
+    /// OptionsView.ShowAutoFilterRow a row of text boxes under the column headers keeps only the rows whose
+    /// text in each filtered column contains what is typed there.
+    /// </summary>
     public class GridControl : Control, ISupportInitialize
     {
-        internal readonly DataGridView Grid = new DataGridView
+        internal readonly DataGridView Grid = new SelectingGrid
         {
             Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
             SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false,
         };
         object dataSource;
         GridView mainView;
+        readonly List<TextBox> filters = new List<TextBox>();
+        readonly Dictionary<string, string> filterTexts = new Dictionary<string, string>();
 
         public GridControl()
         {
             Controls.Add(Grid);
             Grid.CurrentCellChanged += (s, e) => mainView?.OnFocusedRowChanged();
+            Grid.ColumnWidthChanged += (s, e) => PlaceFilters();
+            Grid.Scroll += (s, e) => PlaceFilters();
+            Grid.SizeChanged += (s, e) => PlaceFilters();
         }
 
         protected override Size DefaultSize => new Size(400, 200);
@@ -70,7 +81,88 @@ namespace DevExpress.XtraGrid
             Grid.ReadOnly = !view.OptionsBehavior.Editable;
             Grid.MultiSelect = view.OptionsSelection.MultiSelect;
             Grid.StandardTab = view.OptionsBehavior.FocusLeaveOnTab;
-            Grid.DataSource = dataSource;
+            foreach (var box in filters) box.Dispose();
+            filters.Clear();
+            if (view.OptionsView.ShowAutoFilterRow)
+            {
+                foreach (DataGridViewColumn column in Grid.Columns)
+                {
+                    string field = column.DataPropertyName;
+                    filterTexts.TryGetValue(field, out string text);
+                    var box = new TextBox { Tag = column, Text = text ?? "" };
+                    box.TextChanged += (s, e) => { filterTexts[field] = box.Text; ShowRows(); };
+                    filters.Add(box);
+                    Grid.Controls.Add(box);
+                    column.HeaderCell = new FilterHeaderCell { FilterHeight = box.PreferredHeight + 1, Value = column.HeaderText };
+                }
+                Grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+                Grid.ColumnHeadersHeight = Font.Height + 8 + (filters.Count > 0 ? filters[0].PreferredHeight + 1 : 0);
+            }
+            ShowRows();
+            PlaceFilters();
+        }
+
+        /// <summary>Gives the grid DataSource, or while a filter is typed an array of its rows that match.</summary>
+        void ShowRows()
+        {
+            var typed = filters.Where(f => f.Text.Length > 0).ToList();
+            object rows = dataSource;
+            if (typed.Count > 0 && dataSource != null)
+            {
+                PropertyDescriptorCollection fields = ListBindingHelper.GetListItemProperties(dataSource);
+                var kept = ((IEnumerable)ListBindingHelper.GetList(dataSource)).Cast<object>().Where(row => typed.All(f =>
+                    Convert.ToString(fields.Find(((DataGridViewColumn)f.Tag).DataPropertyName, true)?.GetValue(row)).IndexOf(f.Text, StringComparison.CurrentCultureIgnoreCase) >= 0)).ToArray();
+                Array array = Array.CreateInstance(ListBindingHelper.GetListItemType(dataSource), kept.Length);
+                kept.CopyTo(array, 0);
+                rows = array;
+            }
+            Grid.DataSource = rows;
+        }
+
+        /// <summary>Puts each filter box in the lower part of its column's header.</summary>
+        void PlaceFilters()
+        {
+            foreach (var box in filters)
+            {
+                Rectangle r = Grid.GetColumnDisplayRectangle(((DataGridViewColumn)box.Tag).Index, false);
+                box.Visible = r.Width > 0;
+                box.SetBounds(r.X, Grid.ColumnHeadersHeight - box.Height - 1, r.Width, box.Height);
+            }
+        }
+
+        /// <summary>A column header that draws its caption above the filter box (Mono centres header text).</summary>
+        class FilterHeaderCell : DataGridViewColumnHeaderCell
+        {
+            internal int FilterHeight;
+
+            protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex, DataGridViewElementStates cellState,
+                object value, object formattedValue, string errorText, DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle,
+                DataGridViewPaintParts paintParts)
+            {
+                var caption = new Rectangle(cellBounds.X, cellBounds.Y, cellBounds.Width, cellBounds.Height - FilterHeight);
+                base.Paint(graphics, clipBounds, caption, rowIndex, cellState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts);
+            }
+        }
+
+        /// <summary>A DataGridView whose Ctrl+click adds the row to the selection or takes it out (Mono's clears it).</summary>
+        class SelectingGrid : DataGridView
+        {
+            protected override void OnMouseDown(MouseEventArgs e)
+            {
+                HitTestInfo hit = HitTest(e.X, e.Y);
+                var column = Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible);
+                if (!MultiSelect || e.Button != MouseButtons.Left || (ModifierKeys & Keys.Control) == 0 || hit.RowIndex < 0 || column == null)
+                {
+                    base.OnMouseDown(e);
+                    return;
+                }
+                var selected = SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).ToList();
+                if (!selected.Remove(hit.RowIndex)) selected.Add(hit.RowIndex);
+                Focus();
+                CurrentCell = Rows[hit.RowIndex].Cells[hit.ColumnIndex >= 0 ? hit.ColumnIndex : column.Index];
+                ClearSelection();
+                foreach (int i in selected) Rows[i].Selected = true;
+            }
         }
     }
 }

@@ -46,7 +46,7 @@ namespace ProgramLojalnosciowy.Tests
         /// <summary>
         /// Answers every modal window (the message boxes) with the given result while it lives.
         /// </summary>
-        private sealed class Cl_DialogAnswer : IDisposable
+        internal sealed class Cl_DialogAnswer : IDisposable
         {
             private readonly Timer vrcTimer = new Timer { Interval = 100 };
 

@@ -25,7 +25,7 @@ namespace ProgramLojalnosciowy.Tests
         /// A stored host document (warehouse 1, customer vrpCustomerId) with lines of product, quantity
         /// and net price (VAT 23%); a return (type 6) names its sale as the source.
         /// </summary>
-        private static int NewDocument(int vrpType, int vrpCustomerId, int? vrpCategoryId, int? vrpSourceId, params decimal[][] vrpLines)
+        internal static int NewDocument(int vrpType, int vrpCustomerId, int? vrpCategoryId, int? vrpSourceId, params decimal[][] vrpLines)
         {
             using (SqlConnection vrlConnection = new SqlConnection(Cl_Connection.ConnectionString))
             {

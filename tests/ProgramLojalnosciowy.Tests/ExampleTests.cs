@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using elmeTia.Utilities;
 using elmeTia.Utilities.User.Utilities;
 using galreVio;
@@ -66,6 +67,27 @@ namespace ProgramLojalnosciowy.Tests
 			{
 				Assert.Equal(vrlNumber, vrlModel.Database.SqlQuery<string>("SELECT pwd_Tekst01 FROM pw_Dane WHERE pwd_IdObiektu = 2 AND pwd_TypObiektu = 1").Single());
 			}
+
+			// With the owner rewritten the example saves the document: "Nie" keeps its customer (3), "Tak" names the card's owner (1).
+			Cl_Common.Parameter[Cl_ParameterName.cnsRewriteCardOwnerOnDocument] = true;
+			string vrlDocumentId = EngineTests.NewDocument(2, 3, null, null, new[] { 1m, 10m, 2.5m }).ToString();
+			string vrlOwnersCard = EngineTests.NewCard(1).Number;
+			Func<int[]> vrlCustomers = () =>
+			{
+				using (Cl_Model vrlModel = new Cl_Model())
+					return vrlModel.Database.SqlQuery<int>("SELECT dok_PlatnikId FROM dok__Dokument WHERE dok_Id = @p0 UNION ALL SELECT dok_OdbiorcaId FROM dok__Dokument WHERE dok_Id = @p0",
+						int.Parse(vrlDocumentId)).ToArray();
+			};
+			foreach (Tuple<DialogResult, int> vrlCase in new[] { Tuple.Create(DialogResult.No, 3), Tuple.Create(DialogResult.Yes, 1) })
+			{
+				using (DocumentTests.Cl_DialogAnswer vrlAnswer = new DocumentTests.Cl_DialogAnswer(vrlCase.Item1))
+				{
+					Assert.Equal(0, RunDocumentPoints(vrlDocumentId, vrlOwnersCard).Item1);
+					Assert.Equal(1, vrlAnswer.Answered);
+				}
+				Assert.Equal(new[] { vrlCase.Item2, vrlCase.Item2 }, vrlCustomers());
+			}
+			Cl_Common.Parameter[Cl_ParameterName.cnsRewriteCardOwnerOnDocument] = false;
 		}
 
 		[Fact]

@@ -70,6 +70,11 @@ namespace ProgramLojalnosciowy.Tests
             int vrlProgramId = NewProgram();
             Assert.True(SaveThroughDialog(1, 0, vrlProgramId, vrpForm =>
             {
+                // Every control stands whole inside its group ("Dane polityki", "Kontrahenci") once the dialog is scaled.
+                foreach (Control vrlGroup in vrpForm.Controls.Find("groupControl1", true))
+                {
+                    Assert.All(vrlGroup.Controls.Cast<Control>(), c => Assert.True(vrlGroup.ClientRectangle.Contains(c.Bounds), c.Name));
+                }
                 SetValue(vrpForm, "frdecWartoscIlosc", 100m);
                 SetValue(vrpForm, "frintLiczbaPunktow", 5m);
                 SetValue(vrpForm, "frdecOgraniczOdWartoscIlosc", 10m);

@@ -71,6 +71,8 @@ namespace ProgramLojalnosciowy.Tests
 			using (Frm_Settings vrlForm = new Frm_Settings(Cl_Common.Common, Enumerable.Empty<Cl_FoundModule<I_MainProgram>>()))
 			{
 				LookUpEdit vrlEditor = (LookUpEdit)vrlForm.Controls.Find(Cl_ParameterName.cnsSalesInvoiceCollectedOwnField, true)[0];
+				// Every description ends before the values begin.
+				Assert.All(vrlEditor.Parent.Controls.OfType<LabelControl>(), l => Assert.True(l.Left + l.PreferredWidth < vrlEditor.Left, l.Text));
 				List<ClE_ExtendedOwnField> vrlFields = (List<ClE_ExtendedOwnField>)vrlEditor.Properties.DataSource;
 				Assert.DoesNotContain(vrlFields, f => f.Name == "Uwagi lojalnościowe");
 				vrlId = vrlFields.Single(f => f.Name == vrlName).Id;

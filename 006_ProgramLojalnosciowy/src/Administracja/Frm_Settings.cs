@@ -47,9 +47,12 @@ namespace ProgramLojalnosciowy.Administracja
 			InitializeComponent();
 			Text = "Ustawienia - " + vrpCommon.ProgramName;
 			int vrlTop = 8;
+			int vrlLeft = 500;
 			foreach (ClE_Parameter vrlParameter in vrcParameter.Parameters)
 			{
-				pnlParameters.Controls.Add(new LabelControl { Text = vrlParameter.Description, Left = 8, Top = vrlTop + 4 });
+				LabelControl vrlLabel = new LabelControl { Text = vrlParameter.Description, Left = 8, Top = vrlTop + 4 };
+				pnlParameters.Controls.Add(vrlLabel);
+				vrlLeft = Math.Max(vrlLeft, vrlLabel.Left + vrlLabel.PreferredWidth + 12);
 				BaseEdit vrlEditor = CreateEditor(vrlParameter);
 				vrlEditor.Name = vrlParameter.Name;
 				vrlEditor.SetBounds(500, vrlTop, 220, 22);
@@ -57,6 +60,12 @@ namespace ProgramLojalnosciowy.Administracja
 				vrcEditors.Add(vrlParameter, vrlEditor);
 				vrlTop += 28;
 			}
+			// The values stand right of the longest description, and the dialog widens by as much.
+			foreach (BaseEdit vrlEditor in vrcEditors.Values)
+			{
+				vrlEditor.Left = vrlLeft;
+			}
+			Width += vrlLeft - 500;
 		}
 
 		/// <summary>

@@ -92,10 +92,17 @@ namespace InsERT.Host
         }
 
         /// <summary>
-        /// Stores a new document's header in dok__Dokument and numbers it with its symbol and id.
+        /// Stores the header: a new document goes into dok__Dokument and is numbered with its symbol and id,
+        /// a stored one keeps its number and gets its payer, receiver and receiving person.
         /// </summary>
         public void Zapisz()
         {
+            if (!Convert.IsDBNull(Identyfikator))
+            {
+                Cl_Baza.Czytaj(vrcPolaczenie, "UPDATE dok__Dokument SET dok_PlatnikId = @p1, dok_OdbiorcaId = @p2, dok_Odebral = @p3 WHERE dok_Id = @p0",
+                    Identyfikator, KontrahentId, OdbiorcaId, Odebral);
+                return;
+            }
             int vrlId = Convert.ToInt32(Cl_Baza.Czytaj(vrcPolaczenie,
                 "INSERT INTO dok__Dokument (dok_Typ, dok_Podtyp, dok_DataWyst, dok_PlatnikId, dok_OdbiorcaId, dok_Status, dok_Uwagi) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6); " +
                 "SELECT scope_identity() AS dok_Id", Typ, Podtyp, DataWystawienia, KontrahentId, OdbiorcaId, StatusDokumentu, Uwagi)[0]["dok_Id"]);

@@ -84,7 +84,7 @@ namespace ProgramLojalnosciowy.Programy.View
             // UC_AdditionalProductCriterial
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.Controls.Add(this.groupControl1);
             this.Name = "UC_AdditionalProductCriterial";
             this.Size = new System.Drawing.Size(596, 60);

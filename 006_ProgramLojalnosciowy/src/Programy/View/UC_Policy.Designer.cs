@@ -311,7 +311,7 @@ namespace ProgramLojalnosciowy.Programy.View
             // UC_Policy
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.Controls.Add(this.groupControl1);
             this.Name = "UC_Policy";
             this.Size = new System.Drawing.Size(600, 189);
