@@ -29,6 +29,10 @@ namespace ProgramLojalnosciowy.Tests
         {
             var vrlProducts = new ClM_Product().GetProduct(new Cl_ProductFilter { CategoryIds = new[] { 2 }, Status = 0 });
             Assert.Equal(new[] { "SL-BATON", "SL-CUK", "SL-CZEK" }, vrlProducts.Select(p => p.Symbol));
+
+            // A list of groups longer than 100 characters is sent whole, so the group 2 at its end still counts.
+            vrlProducts = new ClM_Product().GetProduct(new Cl_ProductFilter { CategoryIds = Enumerable.Range(100, 30).Concat(new[] { 2 }), Status = 0 });
+            Assert.Equal(new[] { "SL-BATON", "SL-CUK", "SL-CZEK" }, vrlProducts.Select(p => p.Symbol));
         }
 
         [Fact]

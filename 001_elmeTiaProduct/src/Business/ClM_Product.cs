@@ -62,11 +62,12 @@ namespace elmeTia.Product.Business
             List<ClE_Product> lstProducts = new List<ClE_Product>();
             foreach (int id in lstProductsIds)
             {
-                // SingleOrDefault throws if the filter returns more than one row for this id. That
-                // can happen when stock rows come from several warehouses. If no row is found it
-                // yields null, and the null is added to the result list as is.
-                ClE_Product pr = this.GetProduct(vrpConnection, new Cl_ProductFilter { ProductId = id }).SingleOrDefault();
-                lstProducts.Add(pr);
+                // The filter can return more than one row for this id, for instance when stock
+                // rows come from several warehouses; the first is taken. An id that loads no row is
+                // skipped.
+                ClE_Product pr = this.GetProduct(vrpConnection, new Cl_ProductFilter { ProductId = id }).FirstOrDefault();
+                if (pr != null)
+                    lstProducts.Add(pr);
             }
             return lstProducts; 
         }
@@ -92,9 +93,9 @@ namespace elmeTia.Product.Business
             parType.Direction = ParameterDirection.Input;
             SqlParameter parAttributeId = new SqlParameter("@AttributeId", SqlDbType.Int);
             parAttributeId.Direction = ParameterDirection.Input;
-            SqlParameter parAttributeIdSet = new SqlParameter("@AttributeIdSet", SqlDbType.VarChar, 100);
+            SqlParameter parAttributeIdSet = new SqlParameter("@AttributeIdSet", SqlDbType.VarChar, -1);
             parAttributeIdSet.Direction = ParameterDirection.Input;
-            SqlParameter parCategoryIdSet = new SqlParameter("@CategoryIdSet", SqlDbType.VarChar, 100);
+            SqlParameter parCategoryIdSet = new SqlParameter("@CategoryIdSet", SqlDbType.VarChar, -1);
             parCategoryIdSet.Direction = ParameterDirection.Input;
             SqlParameter parCategoryId= new SqlParameter("@CategoryId", SqlDbType.Int);
             parCategoryId.Direction = ParameterDirection.Input;
@@ -104,7 +105,7 @@ namespace elmeTia.Product.Business
             parStateType.Direction = ParameterDirection.Input;
             SqlParameter parStatus = new SqlParameter("@status", SqlDbType.TinyInt);
             parStatus.Direction = ParameterDirection.Input;
-            SqlParameter parTypeCollection = new SqlParameter("@TypeCollection", SqlDbType.VarChar, 100);
+            SqlParameter parTypeCollection = new SqlParameter("@TypeCollection", SqlDbType.VarChar, -1);
             parTypeCollection.Direction = ParameterDirection.Input;
 
             // Parameters are matched by name when the command is a stored procedure, so the order
@@ -128,8 +129,8 @@ namespace elmeTia.Product.Business
             parWarehouseId.Value = vrpProductFiltr.WarehouseId;
             parStateType.Value = vrpProductFiltr.State;
             // The id lists are sent as comma-separated text, so the values 3, 7 and 12 become
-            // "3,7,12". An empty list sends an empty string. The parameters are VarChar(100), so a
-            // longer list does not fit in that size.
+            // "3,7,12". An empty list sends an empty string. The parameters are VarChar(max), so a
+            // list of any length is sent whole.
             parAttributeIdSet.Value = string.Join(",", vrpProductFiltr.AttributeIds.Select(i => i.ToString()).ToArray()); 
             parTypeCollection.Value = string.Join(",", vrpProductFiltr.TypeCollection.Select(i => i.ToString()).ToArray());
             parCategoryIdSet.Value = string.Join(",", vrpProductFiltr.CategoryIds.Select(i => i.ToString()).ToArray());
@@ -463,9 +464,9 @@ namespace elmeTia.Product.Business
             parType.Direction = ParameterDirection.Input;
             SqlParameter parAttributeId = new SqlParameter("@AttributeId", SqlDbType.Int);
             parAttributeId.Direction = ParameterDirection.Input;
-            SqlParameter parAttributeIdSet = new SqlParameter("@AttributeIdSet", SqlDbType.VarChar, 100);
+            SqlParameter parAttributeIdSet = new SqlParameter("@AttributeIdSet", SqlDbType.VarChar, -1);
             parAttributeIdSet.Direction = ParameterDirection.Input;
-            SqlParameter parCategoryIdSet = new SqlParameter("@CategoryIdSet", SqlDbType.VarChar, 100);
+            SqlParameter parCategoryIdSet = new SqlParameter("@CategoryIdSet", SqlDbType.VarChar, -1);
             parCategoryIdSet.Direction = ParameterDirection.Input;
             SqlParameter parCategoryId = new SqlParameter("@CategoryId", SqlDbType.Int);
             parCategoryId.Direction = ParameterDirection.Input;
@@ -475,7 +476,7 @@ namespace elmeTia.Product.Business
             parStateType.Direction = ParameterDirection.Input;
             SqlParameter parStatus = new SqlParameter("@status", SqlDbType.TinyInt);
             parStatus.Direction = ParameterDirection.Input;
-            SqlParameter parTypeCollection = new SqlParameter("@TypeCollection", SqlDbType.VarChar, 100);
+            SqlParameter parTypeCollection = new SqlParameter("@TypeCollection", SqlDbType.VarChar, -1);
             parTypeCollection.Direction = ParameterDirection.Input;
             command.Parameters.Add(parID);
             command.Parameters.Add(parType);

@@ -10,7 +10,7 @@ namespace elmeTia.Product.Presenter.Interface
     {
         List<ClE_Group> GroupDataSource { set; }
         List<ClE_Group> SelectedGroupe { get; }
-        ClE_ProdAttribute SingleGroupe { get; }
+        ClE_Group SingleGroupe { get; }
         bool IsAny { get; set; }
     }
 

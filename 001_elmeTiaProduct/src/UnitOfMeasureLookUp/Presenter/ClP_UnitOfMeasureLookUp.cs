@@ -32,12 +32,15 @@ namespace elmeTia.Product.UnitOfMeasureLookUp.Presenter
 		public override void LoadDataSource()
 		{
 			var productId = (vrcView as I_UnitOfMeasureLookUp).ProductId;
-			// With no product selected nothing is loaded, and the view keeps its previous data
-			// source.
+			// With no product selected nothing is loaded, and the view's list is emptied.
 			if (productId != 0)
 			{
 				// The cast requires the manager's result to implement ICollection.
 				vrcView.DataSource = (ICollection<ClE_UnitOfMeasure>)Cl_UnitOfMeasureManager.LoadUnitOfMeasure(productId);
+			}
+			else
+			{
+				vrcView.DataSource = new List<ClE_UnitOfMeasure>();
 			}
 		}
 
