@@ -38,8 +38,9 @@ namespace elmeTia.Utilities {
 
             // One second is 10^7 ticks, so the precision is the number of decimal digits of
             // seconds kept. For example, precision 3 gives a factor of 10000 ticks (1 ms), and
-            // 1.23456 s becomes 1.235 s. Midpoints use Math.Round's default to-even rounding.
-            Int32 vrvRoundFactor = (int)(Math.Pow(10, 7 - vrpPrecission));
+            // 1.23456 s becomes 1.235 s. A precision above 7 keeps every tick. Midpoints use
+            // Math.Round's default to-even rounding.
+            Int32 vrvRoundFactor = (int)(Math.Pow(10, Math.Max(0, 7 - vrpPrecission)));
 
             return new TimeSpan(
                 (Int64)(Math.Round(1.0 * vrpTimeSpan.Ticks / vrvRoundFactor)) * vrvRoundFactor

@@ -81,7 +81,7 @@ namespace elmeTia.Utilities.Privilege.Business
                 // Cl_ProgramProperties.User must be set before this call.
                 vrlUserIdParam.Value = Cl_ProgramProperties.User.Id;
                 vrlUserNameParam.Value = Cl_ProgramProperties.User.FullName;
-                vrlDateParam.Value = new DateTime(2100, 1, 1);
+                vrlDateParam.Value = DateTime.Now;
 
                 vrpCommand.Parameters.Add(vrlUserIdParam);
                 vrpCommand.Parameters.Add(vrlUserNameParam);
@@ -100,7 +100,7 @@ namespace elmeTia.Utilities.Privilege.Business
 
                 vrlUserIdParam.Value = Cl_ProgramProperties.User.Id;
                 vrlUserNameParam.Value = Cl_ProgramProperties.User.FullName;
-                vrlDateParam.Value = new DateTime(2100, 1, 1);
+                vrlDateParam.Value = DateTime.Now;
 
                 vrpCommand.Parameters.Add(vrlUserIdParam);
                 vrpCommand.Parameters.Add(vrlUserNameParam);
