@@ -82,6 +82,8 @@ namespace ProgramLojalnosciowy.Tests
             using (Cl_Document vrlDocument = new Cl_Document(LoadHostDocument(1)))
             {
                 vrlDocument.LoadPositions();
+                // Loading again reads the lines afresh instead of adding them a second time.
+                vrlDocument.LoadPositions();
 
                 Assert.Equal(E_DocumentType.SalesInvoice, vrlDocument.DocumentType);
                 Assert.Equal("FS 1/2024", vrlDocument.FullNumber);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using elmeTia.Customer.Entity;
@@ -43,6 +44,14 @@ namespace ProgramLojalnosciowy.Tests
         private static void SetValue(Control vrpRoot, string vrpName, object vrpValue)
         {
             ((BaseEdit)vrpRoot.Controls.Find(vrpName, true)[0]).EditValue = vrpValue;
+        }
+
+        /// <summary>
+        /// Clicks a label (the policy control's "Wybierz towary"), as the mouse does.
+        /// </summary>
+        private static void ClickLabel(Control vrpRoot, string vrpName)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(vrpRoot.Controls.Find(vrpName, true)[0], new object[] { EventArgs.Empty });
         }
 
         /// <summary>
@@ -93,6 +102,11 @@ namespace ProgramLojalnosciowy.Tests
             {
                 Assert.Equal(new[] { 2 }, vrpForm.PolicyUserControl.PolicyProductGroupIds);
                 Assert.Equal(new[] { 1 }, vrpForm.AdditionalProductCriterial.SelectedCustomer.Select(c => c.Id));
+                // Choosing the products again and keeping both ticked keeps their stored links.
+                List<ClE_PolicyProduct> vrlStored = vrpForm.PolicyUserControl.PolicyProducts.ToList();
+                using (new DocumentTests.Cl_DialogAnswer(DialogResult.OK))
+                    ClickLabel(vrpForm, "btnProduct");
+                Assert.Equal(vrlStored, vrpForm.PolicyUserControl.PolicyProducts);
                 vrpForm.PolicyUserControl.PolicyProducts.Single(p => p.ObjectId == 2).Remove = true;
                 vrpForm.AdditionalProductCriterial.SelectedCustomer = new List<ClE_Customer> { new ClE_Customer { Id = 1 }, new ClE_Customer { Id = 3 } };
             }));
@@ -100,6 +114,49 @@ namespace ProgramLojalnosciowy.Tests
             Assert.Equal(new[] { 1 }, vrlPolicy.Products.Select(p => p.ObjectId.Value));
             Assert.Equal(new[] { 2 }, vrlPolicy.ProductGroups.Select(g => g.ProductGroupId.Value));
             Assert.Equal(new[] { 1, 3 }, vrlPolicy.Customers.Select(c => c.CustomerId).OrderBy(i => i));
+        }
+
+        [Fact]
+        public void Policy_TakesEveryProductPickedFromTheHostList()
+        {
+            Cl_Parameter vrlParameter = new Cl_Parameter();
+            vrlParameter[Cl_ParameterName.SelectProductFromNavireo] = true;
+            try
+            {
+                using (Frm_PolicyNav vrlForm = new Frm_PolicyNav(1, 0, NewProgram()))
+                using (Timer vrlAnswer = new Timer { Interval = 100 })
+                {
+                    // The question is answered Yes; in the host's list the first two products (by symbol) are ticked.
+                    vrlAnswer.Tick += (s, e) =>
+                    {
+                        foreach (Form vrlModal in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                        {
+                            CheckedListBox vrlList = vrlModal.Controls.OfType<CheckedListBox>().SingleOrDefault();
+                            vrlList?.SetItemChecked(0, true);
+                            vrlList?.SetItemChecked(1, true);
+                            vrlModal.DialogResult = vrlList == null ? DialogResult.Yes : DialogResult.OK;
+                        }
+                    };
+                    vrlForm.Show();
+                    vrlAnswer.Start();
+                    ClickLabel(vrlForm, "btnProduct");
+                    Assert.Equal(new[] { 3, 4 }, vrlForm.PolicyUserControl.PolicyProducts.Select(p => p.ObjectId.Value));
+                }
+            }
+            finally
+            {
+                vrlParameter[Cl_ParameterName.SelectProductFromNavireo] = false;
+            }
+        }
+
+        [Fact]
+        public void PolicyControl_MadeForAnAction_HasItsControls()
+        {
+            using (UC_Policy vrlControl = new UC_Policy(2))
+            {
+                vrlControl.LoadControls();
+                Assert.NotEmpty(vrlControl.Controls);
+            }
         }
 
         [Fact]

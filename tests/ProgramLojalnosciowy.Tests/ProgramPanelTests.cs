@@ -9,6 +9,7 @@ using elmeTia.Controls.ModulesFormManager.BasePanel.Utilities;
 using elmeTia.Utilities;
 using galreVio;
 using galreVio.Parameters;
+using ProgramLojalnosciowy.Administracja;
 using ProgramLojalnosciowy.CalculationPoints;
 using ProgramLojalnosciowy.CalculationPoints.Utilities;
 using ProgramLojalnosciowy.Programy;
@@ -227,6 +228,28 @@ namespace ProgramLojalnosciowy.Tests
             Assert.Equal(2, vrlCopied.ProductGroups.Single().ProductGroupId);
             Assert.Equal(1, vrlCopied.Customers.Single().CustomerId);
             Assert.Single(LoadProgram(vrlId).PolicyList);
+        }
+
+        [Fact]
+        public void CategoryBonus_Edited_RefusesTheCategoryOfAnotherRow()
+        {
+            DS_Kategorie.zzs_loh_PobierzBonusyKategoriiDataTable vrlBonuses = new DS_Kategorie.zzs_loh_PobierzBonusyKategoriiDataTable();
+            foreach (int vrlCategory in new[] { 1, 2 })
+            {
+                DS_Kategorie.zzs_loh_PobierzBonusyKategoriiRow vrlRow = vrlBonuses.Newzzs_loh_PobierzBonusyKategoriiRow();
+                vrlRow.pk_kat_id = vrlCategory;
+                vrlRow.pk_bonus = 5;
+                vrlBonuses.Rows.Add(vrlRow);
+            }
+            // The bonus of category 1 is moved to category 2, which has one: an error, and the rows stay as they were.
+            Run(() => new Frm_CategoryBonus("Edytuj bonus za kategorię zamówienia", 1, 5, vrlBonuses).ShowDialog(), vrlForm =>
+            {
+                Find<BaseEdit>(vrlForm, "frint_Category").EditValue = 2;
+                Find<BaseEdit>(vrlForm, "frint_Bonus").EditValue = 9m;
+                Click(vrlForm, "btn_Zapisz");
+                vrlForm.Close();
+            }, DialogResult.OK);
+            Assert.Equal(new[] { Tuple.Create(1, 5), Tuple.Create(2, 5) }, vrlBonuses.Select(r => Tuple.Create(r.pk_kat_id, r.pk_bonus)));
         }
 
         [Fact]

@@ -10,6 +10,7 @@ using elmeTia.Controls.ModulesFormManager.ModulesLoader.Loader.DirectoryModulesL
 using galreVio;
 using galreVio.Parameters;
 using ProgramLojalnosciowy.Administracja;
+using ProgramLojalnosciowy.Helper;
 using ProgramLojalnosciowyMain;
 using ProgramLojalnosciowyMain.Menu;
 using Xunit;
@@ -60,13 +61,20 @@ namespace ProgramLojalnosciowy.Tests
 		[Fact]
 		public void Settings_OfferTheHostOwnFieldsOfTheDocumentKindByName_AndSaveTheChosenId()
 		{
-			// A host own field of collective sales invoices (pwp_TypObiektu 3).
-			string vrlName = "Karta " + Guid.NewGuid().ToString("N").Substring(0, 8);
-			using (SqlCommand vrlCommand = new SqlCommand("INSERT INTO pw_Pole (pwp_TypObiektu, pwp_Pole, pwp_Nazwa) VALUES (3, 'pwd_Tekst03', @Name)", elmeTia.Utilities.Cl_Connection.Connection))
+			// Host own fields of collective (pwp_TypObiektu 3) and of retail (4) sales invoices.
+			Func<int, string> vrlAddField = vrpObjectType =>
 			{
-				vrlCommand.Parameters.AddWithValue("@Name", vrlName);
-				vrlCommand.ExecuteNonQuery();
-			}
+				string vrlFieldName = "Karta " + Guid.NewGuid().ToString("N").Substring(0, 8);
+				using (SqlCommand vrlCommand = new SqlCommand("INSERT INTO pw_Pole (pwp_TypObiektu, pwp_Pole, pwp_Nazwa) VALUES (@Type, 'pwd_Tekst03', @Name)", elmeTia.Utilities.Cl_Connection.Connection))
+				{
+					vrlCommand.Parameters.AddWithValue("@Type", vrpObjectType);
+					vrlCommand.Parameters.AddWithValue("@Name", vrlFieldName);
+					vrlCommand.ExecuteNonQuery();
+				}
+				return vrlFieldName;
+			};
+			string vrlName = vrlAddField(3);
+			string vrlRetailName = vrlAddField(4);
 			int vrlId;
 			using (Frm_Settings vrlForm = new Frm_Settings(Cl_Common.Common, Enumerable.Empty<Cl_FoundModule<I_MainProgram>>()))
 			{
@@ -77,10 +85,14 @@ namespace ProgramLojalnosciowy.Tests
 				Assert.DoesNotContain(vrlFields, f => f.Name == "Uwagi lojalnościowe");
 				vrlId = vrlFields.Single(f => f.Name == vrlName).Id;
 				vrlEditor.EditValue = vrlId;
+				LookUpEdit vrlRetailEditor = (LookUpEdit)vrlForm.Controls.Find(Cl_ParameterName.cnsSalesInvoiceDetailOwnField, true)[0];
+				vrlRetailEditor.EditValue = ((List<ClE_ExtendedOwnField>)vrlRetailEditor.Properties.DataSource).Single(f => f.Name == vrlRetailName).Id;
 				vrlForm.DialogResult = DialogResult.OK;
 				vrlForm.Bind();
 			}
 			Assert.Equal(vrlId.ToString(), new Cl_Parameter().SalesInvoiceCollectedOwnField);
+			// A retail sales invoice (subtype 3) keeps its card number in the field chosen for retail invoices.
+			Assert.Equal(vrlRetailName, Cl_OwnFieldHelper.GetOwnFieldName(2, 3));
 		}
 
 		[Fact]

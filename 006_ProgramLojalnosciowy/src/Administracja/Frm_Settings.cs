@@ -35,9 +35,9 @@ namespace ProgramLojalnosciowy.Administracja
 			{ Cl_ParameterName.cnsReceiptReturnOwnField, E_ExtendedOwnFieldObjectType.CustomerOrder },
 			{ Cl_ParameterName.cnsReceiptReturnNotExistOwnField, E_ExtendedOwnFieldObjectType.WZOrder },
 			{ Cl_ParameterName.cnsSalesInvoiceOwnField, E_ExtendedOwnFieldObjectType.SalesInvoice },
-			{ Cl_ParameterName.cnsSalesInvoiceAdvanceOwnField, E_ExtendedOwnFieldObjectType.SalesInvoiceDetail },
+			{ Cl_ParameterName.cnsSalesInvoiceAdvanceOwnField, E_ExtendedOwnFieldObjectType.SalesInvoiceAdvance },
 			{ Cl_ParameterName.cnsSalesInvoiceCollectedOwnField, E_ExtendedOwnFieldObjectType.SalesInvoiceCollected },
-			{ Cl_ParameterName.cnsSalesInvoiceDetailOwnField, E_ExtendedOwnFieldObjectType.SalesInvoiceAdvance },
+			{ Cl_ParameterName.cnsSalesInvoiceDetailOwnField, E_ExtendedOwnFieldObjectType.SalesInvoiceDetail },
 			{ Cl_ParameterName.cnsSalesReturnOwnField, E_ExtendedOwnFieldObjectType.SalesReturn },
 			{ Cl_ParameterName.cnsSalesReturnNotExistOwnField, E_ExtendedOwnFieldObjectType.SalesReturnMM }
 		};

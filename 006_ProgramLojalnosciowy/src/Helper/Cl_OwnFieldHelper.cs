@@ -89,7 +89,7 @@ namespace ProgramLojalnosciowy.Helper
 
                 case E_ExtendedOwnFieldObjectType.SalesInvoiceDetail:
 
-                    return Convert.ToInt32(Cl_Common.Parameter[Parameters.Cl_ParameterName.cnsSalesInvoiceAdvanceOwnField]);
+                    return Convert.ToInt32(Cl_Common.Parameter[Parameters.Cl_ParameterName.cnsSalesInvoiceDetailOwnField]);
 
                 case E_ExtendedOwnFieldObjectType.SalesInvoiceCollected:
 
@@ -101,7 +101,7 @@ namespace ProgramLojalnosciowy.Helper
 
                 case E_ExtendedOwnFieldObjectType.SalesInvoiceAdvance:
 
-                    return Convert.ToInt32(Cl_Common.Parameter[Parameters.Cl_ParameterName.cnsSalesInvoiceDetailOwnField]);
+                    return Convert.ToInt32(Cl_Common.Parameter[Parameters.Cl_ParameterName.cnsSalesInvoiceAdvanceOwnField]);
 
 
                 default:

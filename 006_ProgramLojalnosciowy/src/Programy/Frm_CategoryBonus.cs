@@ -105,8 +105,7 @@ namespace ProgramLojalnosciowy.Programy
             {
                 if (vrcIsNew)
                 {
-                    // Only new entries are checked for duplicates: any row already holding this
-                    // category blocks the add, whatever its bonus. EditValue is non-null here,
+                    // Any row already holding this category blocks the add, whatever its bonus. EditValue is non-null here,
                     // because Check() flags a null category as a critical error.
                     if (vrcDatatable.Select("pk_kat_id = " +frint_Category.EditValue?.ToString()).Length == 0)
                     {
@@ -128,10 +127,15 @@ namespace ProgramLojalnosciowy.Programy
 
                 else
                 {
-                    // The filter matches only when both the category and the bonus are unchanged.
-                    // If the row already holds these values, nothing is written and the dialog
-                    // just closes.
-                    if (vrcDatatable.Select("pk_kat_id = " + frint_Category.EditValue?.ToString() + " AND pk_bonus = " + frint_Bonus.EditValue?.ToString()).Length == 0)
+                    // Another row already holding the chosen category blocks the change, as on add.
+                    if (vrcDatatable.Select("pk_kat_id = " + frint_Category.EditValue?.ToString() + " AND pk_kat_id <> " + vrcCatId).Length > 0)
+                    {
+                        Cl_Common.Messages.Error("Bonus dla podanej kategorii został już zdefiniowany." + Environment.NewLine + "W celu zmiany wartości proszę skorzystać z opcji edycji.");
+                    }
+                    // The filter then matches only this row with both the category and the bonus
+                    // unchanged. If the row already holds these values, nothing is written and the
+                    // dialog just closes.
+                    else if (vrcDatatable.Select("pk_kat_id = " + frint_Category.EditValue?.ToString() + " AND pk_bonus = " + frint_Bonus.EditValue?.ToString()).Length == 0)
                     {
                         // The row is found by the category the dialog opened with (vrcCatId), not
                         // the one now selected, so the lookup still works after the category is
@@ -139,8 +143,6 @@ namespace ProgramLojalnosciowy.Programy
                         Administracja.DS_Kategorie.zzs_loh_PobierzBonusyKategoriiRow vrlCatRow = vrcDatatable.Where(vrlFindRow => vrlFindRow.pk_kat_id == vrcCatId).First();
                         vrlCatRow.kat_Nazwa = this.frint_Category.Text;
                         vrlCatRow.pk_bonus = (int)frint_Bonus.Value;
-                        // Changing the category on edit is not checked against other rows, so two
-                        // rows can end up with the same pk_kat_id.
                         vrlCatRow.pk_kat_id = (int)frint_Category.EditValue;
 
 

@@ -49,8 +49,8 @@ namespace ProgramLojalnosciowy.CalculationPoints.Utilities
         }
 
         /// <summary>
-        /// Afterwards Lines and Positions refer to the same list. A second call appends every line
-        /// again, because GetPositions starts from the current Lines.
+        /// Afterwards Lines and Positions refer to the same list. A second call reads the lines
+        /// afresh.
         /// </summary>
         public void LoadPositions()
         {
@@ -67,9 +67,7 @@ namespace ProgramLojalnosciowy.CalculationPoints.Utilities
                 vllPositions = InsertDocument.Pozycje;
 
 
-                // Starts from a copy of the lines already held, then appends the freshly read
-                // ones.
-                List<I_DocumentLine> vllResult = new List<I_DocumentLine>(Lines);
+                List<I_DocumentLine> vllResult = new List<I_DocumentLine>();
 
                 // Sale returns yield correction lines whose amounts are differences. Every other
                 // type yields plain lines.

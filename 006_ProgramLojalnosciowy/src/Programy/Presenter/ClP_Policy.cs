@@ -27,10 +27,10 @@ namespace ProgramLojalnosciowy.Programy.Presenter
         {
             using (Cl_Model vrlModel = new Cl_Model())
             {
-                // Takes the newest policy by Timestamp, so this must run after the new policy is
-                // saved; if no policy exists the customers are not added, and SaveChanges still
-                // runs.
-                ClE_Policy vrlPolicy = vrlModel.GetPolicy().OrderBy(x => x.Timestamp).LastOrDefault();
+                // Takes the policy this dialog saved (Entity), so this must run after the new
+                // policy is saved; if there is none the customers are not added, and SaveChanges
+                // still runs.
+                ClE_Policy vrlPolicy = Entity;
 
                 if (vrlPolicy != null)
                 {

@@ -30,10 +30,10 @@ namespace ProgramLojalnosciowy.Programy.Presenter
         {
             using (Cl_Model vrlModel = new Cl_Model())
             {
-                // Links go to the rule with the latest Timestamp, not to Entity, so this must run
-                // after the new rule has been committed; if no rule exists, nothing is linked but
-                // SaveChanges still runs.
-                var vrlPolicy = vrlModel.GetPolicy().OrderBy(x => x.Timestamp).LastOrDefault();
+                // Links go to Entity, the rule this form saved, so this must run after the new
+                // rule has been committed; if there is none, nothing is linked but SaveChanges
+                // still runs.
+                var vrlPolicy = Entity;
 
                 if (vrlPolicy != null)
                 {

@@ -124,8 +124,10 @@ namespace ProgramLojalnosciowy.Programy.Presenter
                             .ToList().Contains(p.ObjectId.Value) == false).ToList();
                         visibleProducts.ForEach(r => r.Remove = true);
                         newList.AddRange(visibleProducts);
-                        // Only ids not already in newList get a new link, so a product restored or
-                        // unticked here is never duplicated.
+                        // Active links still ticked are kept as they are.
+                        newList.AddRange(newVisibleProducts.Except(visibleProducts));
+                        // Only ids not already in newList get a new link, so a product restored,
+                        // kept or unticked here is never duplicated.
                         foreach (var item in selectedObjects.Where(s => newList.Select(p => p.ObjectId.Value).ToList().Contains(s.Id) == false))
                         {
                             newList.Add(new ClE_PolicyProduct() { ObjectId = item.Id, ObjectType = 1, Remove = false });

@@ -170,13 +170,13 @@ namespace ProgramLojalnosciowy.Programy.Presenter
                                     Cl_CalculationPoints vrsCalculationPoints = new Cl_CalculationPoints(vrlClDocument, false, vrlCard, vrlCard, true);
                                     vrsCalculationPoints.Calculate(true, Convert.ToInt32(vrlProgramPoint.ProgramId), vrpCalculateProgramPoint);
 
-                                    // The document is closed before the calculator is disposed;
-                                    // the COM object is then released and the variable nulled so
-                                    // the finally block does not release it again.
-                                    vrlCalculatedDocument.Zamknij();
                                     vrsCalculationPoints.Dispose();
                                 }
                             }
+                            // Every loaded document is closed, scored or not; the COM object is
+                            // then released and the variable nulled so the finally block does not
+                            // release it again.
+                            vrlCalculatedDocument.Zamknij();
                             Cl_ComObjectManager.ReleaseObject(vrlCalculatedDocument);
                             vrlCalculatedDocument = null;
                         }

@@ -31,7 +31,7 @@ namespace ProgramLojalnosciowy.Programy.View
             InitializeComponent();
         }
 
-        public UC_Policy(int vrpCzynnosc)
+        public UC_Policy(int vrpCzynnosc) : this()
         {
             vrcCzynnosc = vrpCzynnosc;
             vrcTowarId = 0;
