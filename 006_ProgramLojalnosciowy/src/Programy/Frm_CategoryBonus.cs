@@ -105,8 +105,9 @@ namespace ProgramLojalnosciowy.Programy
             {
                 if (vrcIsNew)
                 {
-                    // Any row already holding this category blocks the add, whatever its bonus. EditValue is non-null here,
-                    // because Check() flags a null category as a critical error.
+                    // Any row already holding this category blocks the add, whatever its bonus.
+                    // EditValue is non-null here, because Check() flags a null category as a
+                    // critical error.
                     if (vrcDatatable.Select("pk_kat_id = " +frint_Category.EditValue?.ToString()).Length == 0)
                     {
                         Administracja.DS_Kategorie.zzs_loh_PobierzBonusyKategoriiRow vrlNewRow = vrcDatatable.Newzzs_loh_PobierzBonusyKategoriiRow();
