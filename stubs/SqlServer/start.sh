@@ -33,11 +33,11 @@ fi
 psql_ -d postgres -c "DROP DATABASE IF EXISTS \"$db\" WITH (FORCE)" -c "CREATE DATABASE \"$db\""
 for f in stubs/SqlServer/compat.sql \
          stubs/InsERT/Host/Host.sql \
-         005_elmeTiaUtilities/src/Scripts/elmeTiaUtilities.sql \
-         001_elmeTiaProduct/src/Scripts/Product.sql \
-         008_ProgramLojalnosciowyModel/src/Scripts/ProgramLojalnosciowyS.sql \
-         008_ProgramLojalnosciowyModel/src/Scripts/LoyaltyProgramSubS.sql \
-         008_ProgramLojalnosciowyModel/src/Scripts/ProgramLojalnosciowyInsertyS.sql; do
+         elmeTia.Utilities/Scripts/elmeTiaUtilities.sql \
+         elmeTia.Product/Scripts/Product.sql \
+         ProgramLojalnosciowyModel/Scripts/ProgramLojalnosciowyS.sql \
+         ProgramLojalnosciowyModel/Scripts/LoyaltyProgramSubS.sql \
+         ProgramLojalnosciowyModel/Scripts/ProgramLojalnosciowyInsertyS.sql; do
   if [ -f "$root/$f" ]; then
     echo "loading $f"
     psql_ -d "$db" -f "$root/$f" || { echo "start.sh: $f failed" >&2; exit 1; }

@@ -1,5 +1,5 @@
 // Stand-in for the host ERP's automation interop (InsERT), not the vendor's declarations: the document
-// interfaces that the add-on uses and 005 does not declare, with only the members the code calls.
+// interfaces that the add-on uses and elmeTia.Utilities does not declare, with only the members the code calls.
 // The interop's indexed properties (PoleWlasne, Element) are properties returning an indexer object.
 using System;
 
