@@ -22,7 +22,7 @@ namespace elmeTia.Utilities
         {
             // The key is the starting value, so the caller always gets text back even when no
             // translation is found.
-            string wrpDesciption = vrpCode;
+            string vrlDescription = vrpCode;
 
             //Pobieram opisy z pliku Resx
             ResourceManager objResourceManager = new ResourceManager(vrpResourceFile, Assembly.GetExecutingAssembly());
@@ -31,18 +31,18 @@ namespace elmeTia.Utilities
             if (objResourceManager != null)
             {
                 //Dokonuje próby pobrania opisu z pliku zasobów
-                string wrpDescription = objResourceManager.GetString(vrpCode);
+                string vrlTranslation = objResourceManager.GetString(vrpCode);
 
                 //Jeśli opis nie jest pusty
-                if (!String.IsNullOrEmpty(wrpDescription))
+                if (!String.IsNullOrEmpty(vrlTranslation))
                 {
                     //Zwracam wartość pobraną z pliku Resx
-                    wrpDesciption = wrpDescription;
+                    vrlDescription = vrlTranslation;
                 }
             }
             // Both an empty and a null translation fall back to the key, so an entry left blank in
             // the resx shows the key instead of empty text.
-            return wrpDesciption;
+            return vrlDescription;
         }
     }
 }
