@@ -9,8 +9,8 @@ namespace elmeTia.Utilities {
 
     public static class Cl_Extensions {
 
-        public static void SetPreset(this AppearanceObject vrpObject, E_AppearancePreset vrpPreste) {
-            Cl_AppearanceManager.SetAppearance(vrpObject, vrpPreste);
+        public static void SetPreset(this AppearanceObject vrpObject, E_AppearancePreset vrpPreset) {
+            Cl_AppearanceManager.SetAppearance(vrpObject, vrpPreset);
         }
 
         public static void SetColor(this AppearanceObject vrpObject, Color vrpBackColor, Color vrpBackColor2, Color vrpForeColor) {
