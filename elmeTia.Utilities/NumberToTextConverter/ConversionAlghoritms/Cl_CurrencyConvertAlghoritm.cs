@@ -14,9 +14,9 @@ namespace elmeTia.Utilities.NumberToTextConverter.ConversionAlghoritms {
                 return 0;
             }
 
-            Int32 vrvTys = vrpNumber % 100;
+            Int32 vrvKoncowka = vrpNumber % 100;
 
-            if ((vrvTys >= 10) && (vrvTys < 20)) {
+            if ((vrvKoncowka >= 10) && (vrvKoncowka < 20)) {
                 return 2;
             }
 
