@@ -15,24 +15,24 @@ namespace elmeTia.Utilities.Initializer
     /// </summary>
     public void SetDefaultSkin()
       {
-      var vrcHolidayChecker = new Cl_HolidayChecker();
-      if (vrcHolidayChecker.IsHaloween())
+      var vrlHolidayChecker = new Cl_HolidayChecker();
+      if (vrlHolidayChecker.IsHaloween())
         {
         this.SetSkin(E_DevExpressSkin.Pumpkin);
         }
-      else if (vrcHolidayChecker.IsChristmas())
+      else if (vrlHolidayChecker.IsChristmas())
         {
         this.SetSkin(E_DevExpressSkin.Xmas);
         }
-      else if (vrcHolidayChecker.IsSummer())
+      else if (vrlHolidayChecker.IsSummer())
         {
         this.SetSkin(E_DevExpressSkin.Summer);
         }
-      else if (vrcHolidayChecker.IsSpring())
+      else if (vrlHolidayChecker.IsSpring())
         {
         this.SetSkin(E_DevExpressSkin.Spring);
         }
-      else if (vrcHolidayChecker.IsValentinesDay())
+      else if (vrlHolidayChecker.IsValentinesDay())
         {
         this.SetSkin(E_DevExpressSkin.Valentine);
         }
