@@ -40,8 +40,7 @@ namespace elmeTia.Utilities.MultiSystem.Utilities
         public string GetSystemName()
         {
             // Enum.GetName returns null for a value not defined in E_SystemType.
-            string vrpSystemName = Enum.GetName(typeof (E_SystemType), this.vrcSystem);
-            return vrpSystemName;
+            return Enum.GetName(typeof (E_SystemType), this.vrcSystem);
         }
     }
 }
