@@ -23,7 +23,7 @@ namespace elmeTia.Utilities.Privilege.Business
         {
             this.vrcEntity = vrpEntity;            
 
-            Expression vrlExpression = (Expression) vrpFieldSelector;
+            Expression vrlExpression = vrpFieldSelector;
 
             if (vrlExpression is LambdaExpression)
             {
