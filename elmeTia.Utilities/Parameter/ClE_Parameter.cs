@@ -134,8 +134,7 @@ namespace elmeTia.Utilities.Parameter
         }
 
         /// <summary>
-        /// Unlike the other members this has no summary; it is nullable like the audit dates and is
-        /// never set by either constructor.
+        /// Nullable like the audit dates, and never set by either constructor.
         /// </summary>
         public DateTime? Timestamp { get; set; }
     }

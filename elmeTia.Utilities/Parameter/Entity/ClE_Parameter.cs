@@ -143,7 +143,7 @@ namespace elmeTia.Utilities.Parameter.Entity
         public E_DefaultValueType TypeEnum
         {
             // The cast does not check the range, so a byte read from the database with no matching
-            // member comes back as an unnamed enum value, for example 7 when only 0 to 3 are
+            // member comes back as an unnamed enum value, for example 7 when only 1 to 4 are
             // defined.
             get { return (E_DefaultValueType) Type; }
             // The enum value is cut to a byte, so a member above 255 would lose its upper bits,
