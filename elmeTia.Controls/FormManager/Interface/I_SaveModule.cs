@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using FormManager.Utilities;
+using elmeTia.Controls.FormManager.Utilities;
 using elmeTia.Controls.MenuManager.Entity;
 namespace elmeTia.Controls.FormManager.Interface
 {

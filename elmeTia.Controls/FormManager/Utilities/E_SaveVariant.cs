@@ -1,4 +1,4 @@
-namespace FormManager.Utilities
+namespace elmeTia.Controls.FormManager.Utilities
 {
     /// <summary>
     /// No explicit values, so Save is 0 and the default. Reordering the members would change the
