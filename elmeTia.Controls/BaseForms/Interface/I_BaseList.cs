@@ -19,7 +19,7 @@ namespace elmeTia.Controls.BaseForms.Interface
         /// </summary>
         /// <param name="vrpObject">Obiekt do zaznaczenia</param>
         /// <param name="selector">Wyrażenie lamda do identyfikacji obiektu wewnątrz listy</param>
-        void SetCurrentObject<T, TValue>(T vrpObject, Expression<Func<T, TValue>> selector);
+        void SetCurrentObject<TObject, TValue>(TObject vrpObject, Expression<Func<TObject, TValue>> selector);
         /// <summary>
         /// Metoda zwracająca aktualnie zaznaczony obiekt.
         /// </summary>
