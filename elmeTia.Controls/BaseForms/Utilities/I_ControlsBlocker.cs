@@ -20,12 +20,12 @@ namespace elmeTia.Controls.BaseForms.Utilities
         /// <summary>
         /// Blokuje kontrolki.
         /// </summary>
-        /// <param name="vrpControl">Kontrolki które mają być zablokowane.</param>
-        void BlockControls(Control.ControlCollection vrpControl);
+        /// <param name="vrpControls">Kontrolki które mają być zablokowane.</param>
+        void BlockControls(Control.ControlCollection vrpControls);
         /// <summary>
         /// Odblokowywuje kontrolki.
         /// </summary>
-        /// <param name="vrpControl">Kontrolki które mają być odblokowane.</param>
-        void UnblockControls(Control.ControlCollection vrpControl);
+        /// <param name="vrpControls">Kontrolki które mają być odblokowane.</param>
+        void UnblockControls(Control.ControlCollection vrpControls);
     }
 }
