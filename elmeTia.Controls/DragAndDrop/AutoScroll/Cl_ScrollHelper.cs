@@ -34,9 +34,10 @@ namespace elmeTia.Controls.DragAndDrop.AutoScroll
 			// point near a corner can set two flags.
 			vrcScrollInfo.GoLeft = Point.X > ViewRect.Left - (int) vrcScrollType &&
 			                       Point.X < ViewRect.Left + (int) vrcScrollType;
-			// GoRight uses a fixed 100-pixel outer margin instead of the enum distance, so its
+			// GoRight's outer margin is always ThreshOldOutter, not the enum's distance, so its
 			// band can be wider or narrower outside the right edge than the other three edges.
-			vrcScrollInfo.GoRight = Point.X > ViewRect.Right - (int) vrcScrollType && Point.X < ViewRect.Right + 100;
+			vrcScrollInfo.GoRight = Point.X > ViewRect.Right - (int) vrcScrollType &&
+			                        Point.X < ViewRect.Right + (int) E_ScrollHelperParameter.ThreshOldOutter;
 			vrcScrollInfo.GoUp = Point.Y < ViewRect.Top + (int) vrcScrollType &&
 			                     Point.Y > ViewRect.Top - (int) vrcScrollType;
 			vrcScrollInfo.GoDown = Point.Y > ViewRect.Bottom - (int) vrcScrollType &&
