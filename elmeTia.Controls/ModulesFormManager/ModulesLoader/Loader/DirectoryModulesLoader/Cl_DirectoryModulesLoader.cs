@@ -33,9 +33,9 @@ namespace elmeTia.Controls.ModulesFormManager.ModulesLoader.Loader.DirectoryModu
 				{
 					continue;
 				}
-				catch (ReflectionTypeLoadException vrpException)
+				catch (ReflectionTypeLoadException vrlException)
 				{
-					vrlTypes = vrpException.Types.Where(t => t != null).ToArray();
+					vrlTypes = vrlException.Types.Where(t => t != null).ToArray();
 				}
 				foreach (Type vrlType in vrlTypes.Where(t => typeof(T).IsAssignableFrom(t) && !t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null))
 				{
