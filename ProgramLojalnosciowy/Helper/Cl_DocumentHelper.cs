@@ -1,4 +1,5 @@
 using elmeTia.Dictionary.ExtendedOwnField.Utilities;
+using elmeTia.SystemInterfaces.Document;
 using galreVio;
 using Parameters = galreVio.Parameters;
 using System;
@@ -18,7 +19,7 @@ namespace ProgramLojalnosciowy.Helper
             switch (vrpDocType)
             {
 
-                case 2://Sprzedaż
+                case (int)E_DocumentType.SalesInvoice://Sprzedaż
                     switch (vrpUnderType)
                     {
 
@@ -33,7 +34,7 @@ namespace ProgramLojalnosciowy.Helper
                     }
                     break;
 
-                case 6://Zwrot
+                case (int)E_DocumentType.SaleReturn://Zwrot
                     switch (vrpUnderType)
                     {
 
@@ -43,7 +44,7 @@ namespace ProgramLojalnosciowy.Helper
                     }
                     break;
 
-                case 21://Paragon
+                case (int)E_DocumentType.Receipt://Paragon
                     switch (vrpUnderType)
                     {
 
@@ -57,7 +58,7 @@ namespace ProgramLojalnosciowy.Helper
                     }
                     break;
 
-                case 14://Zamówienia od klientów
+                case (int)E_DocumentType.CustomerOrder://Zamówienia od klientów
                     switch (vrpUnderType)
                     {
 
