@@ -77,9 +77,9 @@ namespace ProgramLojalnosciowy.LoyalityCard.Presenter
         {
             using (var vrlManager = new Cl_Model())
             {
-                var vrlCard = vrlManager.GetCardByNumber(vrpDataCard.ca_number).Cast<ClE_Card>().FirstOrDefault();
+                var vrlCard = vrlManager.GetCardByNumber(vrpDataCard.ca_number).FirstOrDefault();
 
-                var vrlCalculationPoint = new Cl_CalculationPoints(vrlManager.GetCardByNumber(vrpSelectedCardNumber).Cast<ClE_Card>().FirstOrDefault(), vrlCard);
+                var vrlCalculationPoint = new Cl_CalculationPoints(vrlManager.GetCardByNumber(vrpSelectedCardNumber).FirstOrDefault(), vrlCard);
 
                 List<ClE_TransferPoint> vrlTransferPoints = new List<ClE_TransferPoint>();
                 // The true flag and the list filled by ref come from Cl_CalculationPoints; the
@@ -318,9 +318,7 @@ namespace ProgramLojalnosciowy.LoyalityCard.Presenter
         {
             using (var vrlManager = new ProgramLojalnosciowyModel.Cl_Model())
             {
-                var vrlCustomerCard = vrlManager.zzs_loy_GetDataCard(vrpCardId).FirstOrDefault();
-
-                return vrlCustomerCard;
+                return vrlManager.zzs_loy_GetDataCard(vrpCardId).FirstOrDefault();
             }
         }
     }
