@@ -103,12 +103,12 @@ namespace ProgramLojalnosciowy.LoyalityCard.Business
         {
             // A missing card gives null here, reaching the else branch instead of throwing from
             // the lookup.
-            ClE_Card vrtE_CompanyCard = GetCardById(vrpCardId);
-            if (vrtE_CompanyCard != null)
+            ClE_Card vrtCard = GetCardById(vrpCardId);
+            if (vrtCard != null)
             {
                 // Flips the flag, so two calls restore the original state; Save persists it at
                 // once.
-                vrtE_CompanyCard.Active = !vrtE_CompanyCard.Active;
+                vrtCard.Active = !vrtCard.Active;
                 Save();
             }
             else

@@ -255,11 +255,11 @@ namespace ProgramLojalnosciowy.LoyalityCard.Presenter
                             zzs_loy_GetDocumentType_Result vrlDocument = vrlManager.GetDocumentType(vrlProgramPoint.DocumentId.Value).FirstOrDefault();
                             if (vrlDocument != null)
                             {
-                                int vrpGTObject = (int)Cl_DocumentHelper.GetDocumentGTObjectType(vrlDocument.dok_Typ, vrlDocument.dok_Podtyp);
-                                string vrpOwnFieldName = Helper.Cl_OwnFieldHelper.GetOwnFieldName(vrlDocument.dok_Typ, vrlDocument.dok_Podtyp);
+                                int vrlGTObject = (int)Cl_DocumentHelper.GetDocumentGTObjectType(vrlDocument.dok_Typ, vrlDocument.dok_Podtyp);
+                                string vrlOwnFieldName = Helper.Cl_OwnFieldHelper.GetOwnFieldName(vrlDocument.dok_Typ, vrlDocument.dok_Podtyp);
                                 var vrlDocuments = vrlManager.GetRelationDocumentsId(vrpChoosedObject.CardNumber,
-                                                                                        vrpOwnFieldName,
-                                                                                        vrpGTObject,
+                                                                                        vrlOwnFieldName,
+                                                                                        vrlGTObject,
                                                                                         vrlProgramPoint.DocumentId);
 
                                 if (vrlDocuments.Any())
