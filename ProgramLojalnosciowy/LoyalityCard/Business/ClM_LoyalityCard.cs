@@ -64,8 +64,7 @@ namespace ProgramLojalnosciowy.LoyalityCard.Business
             {
                 return vrtWorker.FirstName + " " + vrtWorker.LastName;
             }
-            // Unknown id is reported as ArgumentNullException; AddWorker catches that type to show
-            // the message.
+            // Unknown id is reported as ArgumentNullException.
             throw new ArgumentNullException("Pracownik o id:" + vrpId + " nie istnieje");
         }
         public ClE_Worker GetWorkerById(int vrpId)

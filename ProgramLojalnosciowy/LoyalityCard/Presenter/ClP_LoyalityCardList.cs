@@ -240,8 +240,8 @@ namespace ProgramLojalnosciowy.LoyalityCard.Presenter
                 }
                 else
                 {
-                    // Each point programme names a document type; the card is checked against
-                    // documents of every such type before deletion.
+                    // Each program point row names a document; the card is checked against the own
+                    // field of every such document before deletion.
                     bool vrlPointsHasRelations = false;
 
                     using (var vrlManager = new ClM_CalculationPoints())
@@ -250,7 +250,7 @@ namespace ProgramLojalnosciowy.LoyalityCard.Presenter
 
                         foreach (ClE_ProgramPoint vrlProgramPoint in vrlProgramPoints)
                         {
-                            // DocumentId.Value throws when a programme has no document, and that
+                            // DocumentId.Value throws when a point row has no document, and that
                             // exception ends in the outer catch and makes the remove fail.
                             zzs_loy_GetDocumentType_Result vrlDocument = vrlManager.GetDocumentType(vrlProgramPoint.DocumentId.Value).FirstOrDefault();
                             if (vrlDocument != null)
