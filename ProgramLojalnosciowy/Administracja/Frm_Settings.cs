@@ -94,8 +94,8 @@ namespace ProgramLojalnosciowy.Administracja
 		private BaseEdit CreateEditor(ClE_Parameter vrpParameter)
 		{
 			object vrlValue = vrcParameter[vrpParameter.Name];
-			bool vrlFlag;
-			if (bool.TryParse(vrpParameter.DefaultValue, out vrlFlag))
+			bool vrlDefaultValue;
+			if (bool.TryParse(vrpParameter.DefaultValue, out vrlDefaultValue))
 			{
 				RadioGroup vrlRadioGroup = new RadioGroup();
 				vrlRadioGroup.Properties.Items.AddRange(new RadioGroupItem[] { new RadioGroupItem(false, "Nie"), new RadioGroupItem(true, "Tak") });
