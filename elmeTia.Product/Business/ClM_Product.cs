@@ -177,7 +177,7 @@ namespace elmeTia.Product.Business
         public IEnumerable<ClE_ProductPriceLevel> ProductPriceLevelList(SqlConnection vrpConnection)
         {
             List<ClE_ProductPriceLevel> vrlPriceLevels = new List<ClE_ProductPriceLevel>();
-            ClE_ProductPriceLevel vrpLevel = null;
+            ClE_ProductPriceLevel vrlLevel = null;
             SqlCommand command = new SqlCommand("sp_pro_ProductPriceLevel");
             command.CommandType = CommandType.StoredProcedure;
             command.Connection = vrpConnection;
@@ -185,24 +185,24 @@ namespace elmeTia.Product.Business
             {
                 while (dr.Read())
                 {
-                    vrpLevel = new ClE_ProductPriceLevel(); 
+                    vrlLevel = new ClE_ProductPriceLevel(); 
                     if (dr["Id"] != DBNull.Value)
                     {
-                        vrpLevel.Id = Convert.ToInt32(dr["Id"]);
+                        vrlLevel.Id = Convert.ToInt32(dr["Id"]);
                     }
                     if (dr["PriceName"] != DBNull.Value)
                     {
-                        vrpLevel.Name = Convert.ToString(dr["PriceName"]);
+                        vrlLevel.Name = Convert.ToString(dr["PriceName"]);
                     }
                     if (dr["Markup"] != DBNull.Value)
                     {
-                        vrpLevel.Markup = Convert.ToDecimal(dr["Markup"]);
+                        vrlLevel.Markup = Convert.ToDecimal(dr["Markup"]);
                     }
                     if (dr["Currency"] != DBNull.Value)
                     {
-                        vrpLevel.Currency = Convert.ToString(dr["Currency"]);
+                        vrlLevel.Currency = Convert.ToString(dr["Currency"]);
                     }
-                    vrlPriceLevels.Add(vrpLevel);
+                    vrlPriceLevels.Add(vrlLevel);
                 }
                 dr.Close();
             }

@@ -20,17 +20,17 @@ namespace elmeTia.Product.Presenter
 
         public void LoadAttribute()
         {
-            List<ClE_ProdAttribute> lrcResult = new List<ClE_ProdAttribute>();
+            List<ClE_ProdAttribute> vrlResult = new List<ClE_ProdAttribute>();
 
             // The first entry is expected to be the "any attribute" choice, which the next step
             // removes when the view does not allow it.
-            lrcResult = ClM_Attribute.LoadAttributeDictionary(Cl_Connection.Connection, 0);
+            vrlResult = ClM_Attribute.LoadAttributeDictionary(Cl_Connection.Connection, 0);
 
             // RemoveAt(0) throws when the dictionary comes back empty.
             if (!vrcView.IsAny)
-                lrcResult.RemoveAt(0);
+                vrlResult.RemoveAt(0);
 
-            vrcView.AttributeDataSource = lrcResult;
+            vrcView.AttributeDataSource = vrlResult;
         }
     }
 }

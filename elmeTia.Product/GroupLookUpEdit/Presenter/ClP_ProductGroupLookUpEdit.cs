@@ -27,10 +27,10 @@ namespace elmeTia.Product.GroupLookUpEdit.Presenter
         {
             // The default group has Id 0; a lower bound of 1 drops it, 0 keeps every non-negative
             // Id. For example Ids 0, 1, 2 give 1, 2 when ShowDefaultValue is false.
-            int lrlInitValue = vrcView.ShowDefaultValue ? 0 : 1;
+            int vrlInitValue = vrcView.ShowDefaultValue ? 0 : 1;
 
             vrcView.DataSource = Cl_GroupManager.LoadGroupDictionary( Cl_Connection.Connection, 0 )
-                                                .Where( a => a.Id >= lrlInitValue ).ToList();
+                                                .Where( a => a.Id >= vrlInitValue ).ToList();
         }
 
         protected override PropertyInfo DisplayMember
