@@ -39,7 +39,7 @@ namespace elmeTia.Product.Business
         /// </summary>
         public static List<ClE_ProductImage> ImageLoad(int vrpProductId, bool? vrpIsMain)
         {
-            byte isMain = vrpIsMain == null ? (byte)2 : (vrpIsMain ?? false ? (byte)1 : (byte)0);
+            byte isMain = vrpIsMain == null ? (byte)2 : (vrpIsMain.Value ? (byte)1 : (byte)0);
             return ImageLoad(Cl_Connection.Connection, 0, vrpProductId, isMain);
         }
 

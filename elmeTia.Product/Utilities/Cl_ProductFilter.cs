@@ -17,7 +17,7 @@ namespace elmeTia.Product.Utilities
 			TypeCollection = new List<int>();
 			// A new filter starts with Status 2, so code that leaves it untouched filters by that
 			// value rather than by zero.
-			Status = 2;
+			Status = (short)E_Status.Any;
 		}
 
 		#endregion

@@ -25,8 +25,7 @@ namespace elmeTia.Product.ProductLookUpEdit.Presenter
         protected override IEnumerable<ClE_ProductLookUp> LoadPopupListData(string vrpEditorText)
         {
             // The popup always searches the first warehouse with no row limit.
-            var collection = ClM_Product.LoadProductList(vrpEditorText);
-            return collection;
+            return ClM_Product.LoadProductList(vrpEditorText);
         }
 
         protected override ClE_ProductLookUp LoadValue(int vrpId)

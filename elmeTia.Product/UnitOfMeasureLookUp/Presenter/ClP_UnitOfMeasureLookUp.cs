@@ -35,8 +35,7 @@ namespace elmeTia.Product.UnitOfMeasureLookUp.Presenter
 			// With no product selected nothing is loaded, and the view's list is emptied.
 			if (productId != 0)
 			{
-				// The cast requires the manager's result to implement ICollection.
-				vrcView.DataSource = (ICollection<ClE_UnitOfMeasure>)Cl_UnitOfMeasureManager.LoadUnitOfMeasure(productId);
+				vrcView.DataSource = Cl_UnitOfMeasureManager.LoadUnitOfMeasure(productId);
 			}
 			else
 			{
