@@ -64,12 +64,12 @@ namespace elmeTia.Product.ProductLookUpEdit.Business
                 dataCommand.CommandType = CommandType.StoredProcedure;
                 // Search text is sent as VarChar with a size of 100, so longer text is truncated
                 // to that length by the parameter.
-                var @paramSearch = new SqlParameter("@search", SqlDbType.VarChar, 100) { Direction = ParameterDirection.Input };
-                var @paramCount = new SqlParameter("@count", SqlDbType.Int) { Direction = ParameterDirection.Input };
-                var @paramWarehouseId = new SqlParameter("@magId", SqlDbType.Int) { Direction = ParameterDirection.Input };
-                var @paramNotAvaliable = new SqlParameter("@stzero", SqlDbType.Bit) { Direction = ParameterDirection.Input };
-                var @paramReservations = new SqlParameter("@rezerw", SqlDbType.Bit) { Direction = ParameterDirection.Input };
-                var @paramWarand = new SqlParameter("@warand", SqlDbType.Bit) { Direction = ParameterDirection.Input };
+                var paramSearch = new SqlParameter("@search", SqlDbType.VarChar, 100) { Direction = ParameterDirection.Input };
+                var paramCount = new SqlParameter("@count", SqlDbType.Int) { Direction = ParameterDirection.Input };
+                var paramWarehouseId = new SqlParameter("@magId", SqlDbType.Int) { Direction = ParameterDirection.Input };
+                var paramNotAvaliable = new SqlParameter("@stzero", SqlDbType.Bit) { Direction = ParameterDirection.Input };
+                var paramReservations = new SqlParameter("@rezerw", SqlDbType.Bit) { Direction = ParameterDirection.Input };
+                var paramWarand = new SqlParameter("@warand", SqlDbType.Bit) { Direction = ParameterDirection.Input };
                 dataCommand.Parameters.Add(paramSearch);
                 dataCommand.Parameters.Add(paramCount);
                 dataCommand.Parameters.Add(paramWarehouseId);
@@ -124,12 +124,12 @@ namespace elmeTia.Product.ProductLookUpEdit.Business
             using (var dataCommand = new SqlCommand("spxTwEwid_Select"))
             {
                 dataCommand.CommandType = CommandType.StoredProcedure;
-                var @paramSearch = new SqlParameter("@search", SqlDbType.VarChar, 100) { Direction = ParameterDirection.Input };
-                var @paramCount = new SqlParameter("@count", SqlDbType.Int) { Direction = ParameterDirection.Input };
-                var @paramWarehouseId = new SqlParameter("@magId", SqlDbType.Int) { Direction = ParameterDirection.Input };
-                var @paramNotAvaliable = new SqlParameter("@stzero", SqlDbType.Bit) { Direction = ParameterDirection.Input };
-                var @paramReservations = new SqlParameter("@rezerw", SqlDbType.Bit) { Direction = ParameterDirection.Input };
-                var @paramWarand = new SqlParameter("@warand", SqlDbType.Bit) { Direction = ParameterDirection.Input };
+                var paramSearch = new SqlParameter("@search", SqlDbType.VarChar, 100) { Direction = ParameterDirection.Input };
+                var paramCount = new SqlParameter("@count", SqlDbType.Int) { Direction = ParameterDirection.Input };
+                var paramWarehouseId = new SqlParameter("@magId", SqlDbType.Int) { Direction = ParameterDirection.Input };
+                var paramNotAvaliable = new SqlParameter("@stzero", SqlDbType.Bit) { Direction = ParameterDirection.Input };
+                var paramReservations = new SqlParameter("@rezerw", SqlDbType.Bit) { Direction = ParameterDirection.Input };
+                var paramWarand = new SqlParameter("@warand", SqlDbType.Bit) { Direction = ParameterDirection.Input };
                 dataCommand.Parameters.Add(paramSearch);
                 dataCommand.Parameters.Add(paramCount);
                 dataCommand.Parameters.Add(paramWarehouseId);
