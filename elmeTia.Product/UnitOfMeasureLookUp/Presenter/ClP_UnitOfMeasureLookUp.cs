@@ -27,7 +27,7 @@ namespace elmeTia.Product.UnitOfMeasureLookUp.Presenter
 		#region Interface implementation
 
 		/// <summary>
-		/// Metoda ładująca DataSource w twarzy [uzupełnia listę jednostek miary na podstawie Id produktu z twarzy].
+		/// Metoda ładująca DataSource w widoku [uzupełnia listę jednostek miary na podstawie Id produktu z widoku].
 		/// </summary>
 		public override void LoadDataSource()
 		{
