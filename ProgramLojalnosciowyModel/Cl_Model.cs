@@ -143,10 +143,10 @@ namespace ProgramLojalnosciowyModel
 		/// <summary>
 		/// True only when the context already tracks the object in a state other than Detached.
 		/// </summary>
-		internal bool CanAttach<T>(T clE_CollectiveOrder)
+		internal bool IsAttached<T>(T vrpEntity)
 		{
 			ObjectStateEntry objectState;
-			return (((IObjectContextAdapter)this).ObjectContext.ObjectStateManager.TryGetObjectStateEntry(clE_CollectiveOrder, out objectState) &&
+			return (((IObjectContextAdapter)this).ObjectContext.ObjectStateManager.TryGetObjectStateEntry(vrpEntity, out objectState) &&
 				objectState.State != EntityState.Detached);
 		}
 		#region PolicyCustomer

@@ -52,9 +52,9 @@ namespace ProgramLojalnosciowyModel.Repository
         /// </summary>
         public void Attach(T vrpObject)
         {
-            // Attaches only when CanAttach reports false; the object needs its Id set and no
+            // Attaches only when IsAttached reports false; the object needs its Id set and no
             // navigation associations.
-            if (!vrcModel.CanAttach(vrpObject))
+            if (!vrcModel.IsAttached(vrpObject))
                 vrcObjectSet.Attach(vrpObject);
         }
     }
