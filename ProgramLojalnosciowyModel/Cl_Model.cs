@@ -127,9 +127,9 @@ namespace ProgramLojalnosciowyModel
 		{
 			return ((IObjectContextAdapter)this).ObjectContext.CreateObjectSet<T>();
 		}
-		public void SetState(object entity, EntityState vrpSatte)
+		public void SetState(object entity, EntityState vrpState)
 		{
-			((IObjectContextAdapter)this).ObjectContext.ObjectStateManager.ChangeObjectState(entity, vrpSatte);
+			((IObjectContextAdapter)this).ObjectContext.ObjectStateManager.ChangeObjectState(entity, vrpState);
 		}
 		public void RefreshEntity(object vrpEntity)
 		{
@@ -157,9 +157,9 @@ namespace ProgramLojalnosciowyModel
 		/// <summary>
 		/// Removes the policy's customer links by policy id alone.
 		/// </summary>
-		public void RemovePolicyCustomerRelation(int vrpPolicy)
+		public void RemovePolicyCustomerRelation(int vrpPolicyId)
 		{
-			zzs_loy_DeleteRelationPolicyCustomer(vrpPolicy);
+			zzs_loy_DeleteRelationPolicyCustomer(vrpPolicyId);
 		}
 		#endregion
 		#region Policy
