@@ -29,13 +29,13 @@ namespace ProgramLojalnosciowyModel.Repository
             vrcObjectSet = vrcModel.CreateEntityObjectSet<T>();
         }
 
-        #region ITemplateViewRepository Members
+        #region I_ViewRepository Members
 
-        public IQueryable<T> Find(Expression<Func<T, bool>> vrlFindExpression)
+        public IQueryable<T> Find(Expression<Func<T, bool>> vrpFindExpression)
         {
             // Returns an unexecuted query; the filter is translated by the provider, so it must
             // use expressions it supports.
-            return vrcObjectSet.Where(vrlFindExpression);
+            return vrcObjectSet.Where(vrpFindExpression);
         }
 
         public IQueryable<T> GetAllWith<T1>(Expression<Func<T, T1>> path)
@@ -46,7 +46,7 @@ namespace ProgramLojalnosciowyModel.Repository
 
         #endregion
 
-        #region ITemplateRepository Members
+        #region I_ViewRepository Members
 
         public IQueryable<T> GetAll()
         {
