@@ -121,7 +121,7 @@ namespace ProgramLojalnosciowyModel.UnitOfWork
 
             vrcModel.RefreshEntity(vrpEntity);
         }
-          /// <summary>
+        /// <summary>
         /// Przeładowuje wskazany zbiór obiektów z bazy danych
         /// </summary>
         /// <param name="vrpObjectSet">Zbiór obiektów do odświeżenia</param>
@@ -199,10 +199,10 @@ namespace ProgramLojalnosciowyModel.UnitOfWork
 
         public IEnumerable<ClE_ProductSelect> GetProductSelectList(int policyId, IEnumerable<int> productIds)
         {
-            string productIDs = productIds == null ? "" : string.Join(",", productIds);
+            string productIdList = productIds == null ? "" : string.Join(",", productIds);
             // The list is built here with ToList, so the query runs now, before the context can be
             // disposed.
-            return vrcModel.GetPolicyProductList(policyId, productIDs).ToList();
+            return vrcModel.GetPolicyProductList(policyId, productIdList).ToList();
         }
 
         public IEnumerable<ClE_ProductGroupSelect> GetProductGroupSelectList(int programId, int policyId)
