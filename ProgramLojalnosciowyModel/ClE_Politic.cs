@@ -7,8 +7,8 @@ using elmeTia.Utilities.EntityInterfaces;
 namespace ProgramLojalnosciowyModel
 {
     /// <summary>
-    /// One loyalty-scheme awarding rule, persisted through Entity Framework; the scalar columns are
-    /// nullable, so readers must handle a rule with any of them unset.
+    /// One loyalty-scheme awarding rule with the fields of ClE_Policy, which the model maps in its
+    /// place; the scalar columns are nullable, so readers must handle a rule with any of them unset.
     /// </summary>
     public class ClE_Politic : I_Id
     {
