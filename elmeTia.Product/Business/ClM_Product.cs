@@ -451,7 +451,7 @@ namespace elmeTia.Product.Business
         /// vrpProductFiltr.Status is ignored. The command is otherwise built the same way as in the
         /// filter-only overload.
         /// </summary>
-        [Obsolete("1.0.1.7 - Parameter vrpStatus typu E_Status został zaimplementowany w klasie Cl_ProductFilter. Należy używać metody GetProduct(SqlConnection vrpConnection,Cl_ProductFiltr vrpFilter)")]
+        [Obsolete("1.0.1.7 - Parameter vrpStatus typu E_Status został zaimplementowany w klasie Cl_ProductFilter. Należy używać metody GetProduct(SqlConnection vrpConnection,Cl_ProductFilter vrpFilter)")]
         public List<ClE_Product> GetProduct(SqlConnection vrpConnection, Cl_ProductFilter vrpProductFiltr, E_Status vrpStatus)
         {
             SqlCommand command = new SqlCommand("sp_pro_ProductLoad")
@@ -504,7 +504,7 @@ namespace elmeTia.Product.Business
             return GetProductData(command);
         }
 
-        [Obsolete("1.0.1.7 - Parameter vrpStatus typu E_Status został zaimplementowany w klasie Cl_ProductFilter. Należy używać metody GetProduct(Cl_ProductFiltr vrpFilter)")]
+        [Obsolete("1.0.1.7 - Parameter vrpStatus typu E_Status został zaimplementowany w klasie Cl_ProductFilter. Należy używać metody GetProduct(Cl_ProductFilter vrpFilter)")]
         public List<ClE_Product> GetProduct(Cl_ProductFilter vrpFilter, E_Status vrpStatus)
         {
             return GetProduct(Cl_Connection.Connection, vrpFilter, vrpStatus);
