@@ -158,19 +158,19 @@ namespace ProgramLojalnosciowy.Programy.Presenter
                             // matching card in the custom field is left untouched.
                             if (Cl_DocumentHelper.CheckDocumentTypeSupported(Cl_DocumentHelper.GetDocumentGTObjectType(vrlCalculatedDocument.Typ, vrlCalculatedDocument.Podtyp)))
                             {
-                                var test5 = Cl_OwnFieldHelper.GetOwnFieldName(vrlCalculatedDocument.Typ, vrlCalculatedDocument.Podtyp);
-                                var test6 = vrlCalculatedDocument.PoleWlasne[test5];
-                                var vrlCard = vrlModel.GetCardByNumber(test6.ToString()).FirstOrDefault();
+                                var vrlOwnFieldName = Cl_OwnFieldHelper.GetOwnFieldName(vrlCalculatedDocument.Typ, vrlCalculatedDocument.Podtyp);
+                                var vrlCardNumber = vrlCalculatedDocument.PoleWlasne[vrlOwnFieldName];
+                                var vrlCard = vrlModel.GetCardByNumber(vrlCardNumber.ToString()).FirstOrDefault();
                                 if (vrlCard != null)
                                 {
                                     Cl_Document vrlClDocument = new Cl_Document(vrlCalculatedDocument);
                                     vrlClDocument.LoadPositions();
                                     // The same card object is passed twice, once per card
                                     // parameter.
-                                    Cl_CalculationPoints vrsCalculationPoints = new Cl_CalculationPoints(vrlClDocument, false, vrlCard, vrlCard, true);
-                                    vrsCalculationPoints.Calculate(true, Convert.ToInt32(vrlProgramPoint.ProgramId), vrpCalculateProgramPoint);
+                                    Cl_CalculationPoints vrlCalculationPoints = new Cl_CalculationPoints(vrlClDocument, false, vrlCard, vrlCard, true);
+                                    vrlCalculationPoints.Calculate(true, Convert.ToInt32(vrlProgramPoint.ProgramId), vrpCalculateProgramPoint);
 
-                                    vrsCalculationPoints.Dispose();
+                                    vrlCalculationPoints.Dispose();
                                 }
                             }
                             // Every loaded document is closed, scored or not; the COM object is
