@@ -95,7 +95,7 @@ namespace ProgramLojalnosciowy.Programy.Presenter
                 List<ClE_PolicyProduct> products = vrcView.PolicyProducts.Where(p => p.Remove == true).ToList();
 
                 // Active links before the dialog; only these are preselected in the form.
-                List<ClE_PolicyProduct> newVisibleProducts = vrcView.PolicyProducts.Where(p => p.Remove == false).ToList();
+                List<ClE_PolicyProduct> activeProducts = vrcView.PolicyProducts.Where(p => p.Remove == false).ToList();
                 using (ProgramLojalnosciowy.Programy.View.Frm_PolicyProductSelectList frm =
                     new View.Frm_PolicyProductSelectList(vrcView.ProgramId, vrcView.PolitykaId, 
                         vrcView.PolicyProducts.Where(p => p.Remove == false).Select(p => p.ObjectId.Value) ))
@@ -120,12 +120,12 @@ namespace ProgramLojalnosciowy.Programy.Presenter
 
                         // Active links the user unticked are flagged Remove instead of being
                         // dropped.
-                        List<ClE_PolicyProduct> visibleProducts = newVisibleProducts.Where(p => selectedObjects.Select(s => s.Id)
+                        List<ClE_PolicyProduct> untickedProducts = activeProducts.Where(p => selectedObjects.Select(s => s.Id)
                             .ToList().Contains(p.ObjectId.Value) == false).ToList();
-                        visibleProducts.ForEach(r => r.Remove = true);
-                        newList.AddRange(visibleProducts);
+                        untickedProducts.ForEach(r => r.Remove = true);
+                        newList.AddRange(untickedProducts);
                         // Active links still ticked are kept as they are.
-                        newList.AddRange(newVisibleProducts.Except(visibleProducts));
+                        newList.AddRange(activeProducts.Except(untickedProducts));
                         // Only ids not already in newList get a new link, so a product restored,
                         // kept or unticked here is never duplicated.
                         foreach (var item in selectedObjects.Where(s => newList.Select(p => p.ObjectId.Value).ToList().Contains(s.Id) == false))
