@@ -82,7 +82,7 @@ namespace ProgramLojalnosciowy.Programy.Presenter
                             //w każdym przypadku ustawiamy istniejące produkty jako nieaktywne i dodajemy nowe produkty
                             foreach (int productId in productIds)
                             {
-                                products.Add((new ClE_PolicyProduct() { ObjectId = productId, ObjectType = 1, Remove = false }));
+                                products.Add(new ClE_PolicyProduct() { ObjectId = productId, ObjectType = 1, Remove = false });
                             }
                         }
                         vrcView.PolicyProducts = products;
@@ -168,7 +168,7 @@ namespace ProgramLojalnosciowy.Programy.Presenter
             try
             {
 
-                // Requires the global Navireo instance to be set; the cast fails otherwise.
+                // Requires the global Navireo instance to be set; the call fails otherwise.
                 manager = ((_Navireo)elmeTia.Utilities.Cl_ProgramProperties.vrsNavireo).TowaryManager;
 
                 towaryForm = manager.Wybierz();
@@ -185,7 +185,7 @@ namespace ProgramLojalnosciowy.Programy.Presenter
 
                 // With exactly one selection, the element already read above is used without
                 // advancing again.
-                if ((wybrane.LiczbaElementow) == 1)
+                if (wybrane.LiczbaElementow == 1)
                 {
                     productIds.Add(Convert.ToInt32(wybrane.GetEnumerator().Current));
                 }
