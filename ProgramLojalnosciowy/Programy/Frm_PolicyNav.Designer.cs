@@ -81,7 +81,7 @@ namespace ProgramLojalnosciowy.Programy
             0,
             0,
             0});
-            this.vruPolicy.SelectedIndex += new ProgramLojalnosciowy.Programy.View.UC_Policy.SelectedIndexChangeHandler(this.uC_Policy1_SelectedIndex);
+            this.vruPolicy.SelectedIndex += new ProgramLojalnosciowy.Programy.View.UC_Policy.SelectedIndexChangeHandler(this.vruPolicy_SelectedIndex);
             // 
             // Frm_PolicyNav
             // 

@@ -152,7 +152,7 @@ namespace ProgramLojalnosciowy.Programy
             DialogResult = DialogResult.Cancel;
         }
 
-        private void uC_Policy1_SelectedIndex(object sender, EventArgs e)
+        private void vruPolicy_SelectedIndex(object sender, EventArgs e)
         {
             if(sender is DevExpress.XtraEditors.RadioGroup)
             {
