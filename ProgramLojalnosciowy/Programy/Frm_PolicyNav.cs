@@ -111,8 +111,8 @@ namespace ProgramLojalnosciowy.Programy
 
                 if(ValidationData())
                 {
-                    // Copied before vruPolicy.Save so the stored policy records whether it is
-                    // limited to a customer.
+                    // Kept on the policy control only: the stored policy takes this flag from the
+                    // customers criterion itself (ClP_Policy).
                     vruPolicy.IsSelectedCustomer = vruAdditionalProductCriterial.IsSelected;
                     vruPolicy.Save();
                     // Customer links are written only after the policy itself saved, because
