@@ -66,13 +66,13 @@ namespace ProgramLojalnosciowy.Programy
         {
             if (vruAdditionalProductCriterial.IsSelected)
             {
-                    vrcPresenter.AddPolicyCustomerRelation(vruAdditionalProductCriterial.SelectedCustomer);
-                } 
+                vrcPresenter.AddPolicyCustomerRelation(vruAdditionalProductCriterial.SelectedCustomer);
             }
+        }
 
         private void EditPolicyCustomerRelation()
         {
-              vrcPresenter.EditPolicyCustomerRelation(vruAdditionalProductCriterial.IsSelected, vruPolicy.PolitykaId, vruAdditionalProductCriterial.SelectedCustomer);
+            vrcPresenter.EditPolicyCustomerRelation(vruAdditionalProductCriterial.IsSelected, vruPolicy.PolitykaId, vruAdditionalProductCriterial.SelectedCustomer);
         }
 
         private void RemovePolicyCustomerRelation()
@@ -109,41 +109,41 @@ namespace ProgramLojalnosciowy.Programy
         public void Save()
         {
 
-                if(ValidationData())
+            if(ValidationData())
+            {
+                // Kept on the policy control only: the stored policy takes this flag from the
+                // customers criterion itself (ClP_Policy).
+                vruPolicy.IsSelectedCustomer = vruAdditionalProductCriterial.IsSelected;
+                vruPolicy.Save();
+                // Customer links are written only after the policy itself saved, because
+                // editing and removing use vruPolicy.PolitykaId.
+                if (vruPolicy.SaveExecute)
                 {
-                    // Kept on the policy control only: the stored policy takes this flag from the
-                    // customers criterion itself (ClP_Policy).
-                    vruPolicy.IsSelectedCustomer = vruAdditionalProductCriterial.IsSelected;
-                    vruPolicy.Save();
-                    // Customer links are written only after the policy itself saved, because
-                    // editing and removing use vruPolicy.PolitykaId.
-                    if (vruPolicy.SaveExecute)
-                    {
 
-                        // Adding (1) creates the link and editing (2) updates it. Unchecking while
-                        // editing removes it. Adding without a customer and viewing (3) write
-                        // nothing.
-                        if (vruAdditionalProductCriterial.IsSelected)
+                    // Adding (1) creates the link and editing (2) updates it. Unchecking while
+                    // editing removes it. Adding without a customer and viewing (3) write
+                    // nothing.
+                    if (vruAdditionalProductCriterial.IsSelected)
+                    {
+                        if (vrcCzynnosc == 1)
                         {
-                            if (vrcCzynnosc == 1)
-                            {
                             SavePolicyCustomerRelation();
                         }
-                            else if (vrcCzynnosc == 2)
-                            {
-                                EditPolicyCustomerRelation();
-                            }
-                        }
-                        else
+                        else if (vrcCzynnosc == 2)
                         {
-                            if (vrcCzynnosc == 2)
-                                RemovePolicyCustomerRelation();
+                            EditPolicyCustomerRelation();
                         }
-                       // Set only when the policy save succeeded, so a failed save keeps the
-                       // dialog open.
-                       DialogResult = DialogResult.OK;
                     }
+                    else
+                    {
+                        if (vrcCzynnosc == 2)
+                            RemovePolicyCustomerRelation();
+                    }
+                    // Set only when the policy save succeeded, so a failed save keeps the
+                    // dialog open.
+                    DialogResult = DialogResult.OK;
                 }
+            }
         }
 
         private void btnAnuluj_Click(object sender, EventArgs e)

@@ -70,12 +70,12 @@ namespace ProgramLojalnosciowy.Programy
         private void btnZapisz_Click(object sender, EventArgs e)
         {
 
-                vruPolicy.Save();
-                // Without a completed save the dialog stays open with no result.
-                if (vruPolicy.SaveExecute)
-                {
-                    DialogResult = DialogResult.OK;
-                }
+            vruPolicy.Save();
+            // Without a completed save the dialog stays open with no result.
+            if (vruPolicy.SaveExecute)
+            {
+                DialogResult = DialogResult.OK;
+            }
         }
 
         #region Pola i właściwości

@@ -10,7 +10,7 @@ namespace ProgramLojalnosciowy.Programy.Presenter
     /// Read-only list of products linked to a policy; add, edit and remove are refused.
     /// </summary>
     class ClP_PolicyProductList : ClP_BaseListGeneric<ClE_ProductSelect>
-        {
+    {
         #region "Fields"
 
         I_UnitOfWork _unitOfWork;

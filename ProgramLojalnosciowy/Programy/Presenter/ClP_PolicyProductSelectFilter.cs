@@ -18,9 +18,9 @@ namespace ProgramLojalnosciowy.Programy.Presenter
         #region "Constructor"
 
         public ClP_PolicyProductSelectFilter(ProgramLojalnosciowy.Programy.Interface.I_PolicyProductSelectFilter vrpView)
-         {
-             vrcView = vrpView;
-         }
+        {
+            vrcView = vrpView;
+        }
 
         #endregion
 

@@ -125,9 +125,9 @@ namespace ProgramLojalnosciowy.Programy.Presenter
             using (Cl_Model vrlModel = new Cl_Model())
             {
                 List<ClE_ProgramPoint> vrlProgramPoints = vrlModel.ProgramPoint.Where(x => x.ProgramId == vrpProgramId).ToList(); // Wybieram wszystkie dokumenty dla przekazanego ID programu
-				// Documents are processed in DocumentId order, so progress follows a stable order
-				// between runs.
-				vrlProgramPoints = vrlProgramPoints.OrderBy(vrlItem => vrlItem.DocumentId).ToList();
+                // Documents are processed in DocumentId order, so progress follows a stable order
+                // between runs.
+                vrlProgramPoints = vrlProgramPoints.OrderBy(vrlItem => vrlItem.DocumentId).ToList();
                 SuDokumentyManager vrlDocumentManager = null;
                 SuDokument vrlCalculatedDocument = null;
 
