@@ -226,18 +226,18 @@ namespace ProgramLojalnosciowy.Programy.Presenter
 
         private void SetPolicyProductGroups()
         {
-            IEnumerable<int> actulSelectedGroups = View.PolicyUserControl.PolicyProductGroupIds;
+            IEnumerable<int> vrlSelectedGroupIds = View.PolicyUserControl.PolicyProductGroupIds;
 
             // ToList takes a snapshot first, because marking a row Deleted can change the
             // collection being enumerated.
-            foreach (ClE_PolicyProductGroup vrlGroup in Entity.ProductGroups.ToList().Where(pg => !actulSelectedGroups.Contains(pg.ProductGroupId.Value)))
+            foreach (ClE_PolicyProductGroup vrlGroup in Entity.ProductGroups.ToList().Where(pg => !vrlSelectedGroupIds.Contains(pg.ProductGroupId.Value)))
             {
                 vrcUnitOfWork.SetState(vrlGroup, System.Data.Entity.EntityState.Deleted);
             }
 
             // Selected ids with no existing row get a new link; for example stored {1,2} and
             // selected {2,3} deletes 1, keeps 2 and adds 3.
-            foreach (int vrlGroupId in actulSelectedGroups.Where(g => !Entity.ProductGroups.Any(pg => pg.ProductGroupId.Value == g)))
+            foreach (int vrlGroupId in vrlSelectedGroupIds.Where(g => !Entity.ProductGroups.Any(pg => pg.ProductGroupId.Value == g)))
             {
                 Entity.ProductGroups.Add(new ClE_PolicyProductGroup()
                 {
